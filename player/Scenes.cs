@@ -8,6 +8,12 @@ namespace Player
 		public static void Register ()
 		{
 			Engine.AddScene ("loading111", Splash);
+			Engine.AddScene ("Menu", Menu);
+			Engine.AddScene ("Loading", Loading);
+			Engine.AddScene ("ShowR", ShowR);
+			Engine.AddScene ("Shop", Shop);
+			Engine.AddScene ("Achievement", Achievement);
+			Engine.AddScene ("gameplay", Gameplay);
 		}
 
 		/// <summary>The splash: AdmobControl1 shows the interstitial and leaves for Menu.</summary>

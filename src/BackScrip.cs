@@ -27,12 +27,19 @@ public class BackScrip : MonoBehaviour {
 				nenFind = GameObject.Find ("nen");
 				nenFindDfSprite = nenFind.GetComponent<dfSprite> ();
 			}
+			if (GameObject.Find ("ItemIAB")) {
+				itemIABFind = GameObject.Find ("ItemIAB");
+				itemIabPanelFind = itemIABFind.GetComponent<dfPanel> ();
+			}
 			
-			// The backdrop starts hidden in Achievement and ShowR. The reference found above is
-			// kept for hiding it again later.
+			// The backdrop and the top-up panel start hidden in Achievement and ShowR. The
+			// references found above are kept for hiding them again later.
 			if (Application.loadedLevelName=="Achievement"||Application.loadedLevelName=="ShowR") {
 				if (GameObject.Find ("nen")) {
 					nenFind.SetActive (false);
+				}
+				if (itemIABFind) {
+					itemIABFind.SetActive (false);
 				}
 			}
 		}//Menu, Shop, Achievement, ShowR
@@ -40,6 +47,7 @@ public class BackScrip : MonoBehaviour {
 		if (Application.loadedLevelName=="Menu") {
 			quitViewFind = menu.GetComponent<QuitView> ();
 			bgSettingFind = GameObject.Find ("Bg_setting").GetComponent<dfSprite> ();
+			bgInfoFind = GameObject.Find ("Bg_info").GetComponent<dfSprite> ();
 		}//Menu
 		
 		if (Application.loadedLevelName=="Shop") {

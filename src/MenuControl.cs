@@ -29,6 +29,7 @@ public class MenuControl : MonoBehaviour {
 		nenFind.ZOrder = 0;
 		bt_sound = GameObject.Find ("bt_sound").GetComponent<dfSprite> ();
 		bt_vibrate = GameObject.Find ("bt_vibrate").GetComponent<dfSprite> ();
+		thanhphanFind = GameObject.Find ("Thanhphan").GetComponent<dfLabel> ();
 		soundclick = GameObject.Find ("UI Camera").GetComponent<SoundClick> ();
 		
 	}

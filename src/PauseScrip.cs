@@ -7,8 +7,8 @@ public class PauseScrip : MonoBehaviour {
 	public int state = 0; // Biến trạng thái nhằm hiển thị từng màn hình pause tương ứng
 
 	/// <summary>
-	/// Applied every frame. State 1 shows pause and hides the gameplay GUI; state 0 only shows the
-	/// GUI again.
+	/// Applied every frame. State 1 shows pause and hides the gameplay GUI, state 2 shows the
+	/// confirm menu instead, and state 0 takes both views down and shows the GUI again.
 	/// </summary>
 	void Update () {
 		//Hiển thị view pause
@@ -21,11 +21,15 @@ public class PauseScrip : MonoBehaviour {
 		//Hiển thị ban đầu của gameplay
 		if(state==0)
 		{
+			menuView.SetActive(false);
+			pauseView.SetActive(false);
 			myGUI.SetActive(true);
 		}
 
 		if(state==2)
 		{
+			menuView.SetActive(true);
+			pauseView.SetActive(false);
 		}
 		if(state==3)
 		{

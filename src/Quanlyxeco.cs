@@ -79,7 +79,7 @@ public class Quanlyxeco : MonoBehaviour
 					for(int i=0;i<tr.childCount;i++)
 					{
 						tr.GetChild(i).gameObject.SetActive(true);
-						tr.GetChild(i).gameObject.SendMessage("SetVitri",(vitri.z+vitricong));
+						tr.GetChild(i).gameObject.SendMessage("SetVitri",(int)(vitri.z+vitricong));
 						tr.GetChild(i).gameObject.SetActive(false);
 					}
 				}
