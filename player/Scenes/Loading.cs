@@ -1,4 +1,5 @@
-// Scene builder for the level Loading (to be written).
+// Scene builder for the level Loading: the spinning icon carrying Loading, which writes a tip into
+// the Tip label of its tip object and loads the level MotoState.NameScreen names.
 using UnityEngine;
 
 namespace Player
@@ -7,6 +8,10 @@ namespace Player
 	{
 		static void Loading ()
 		{
+			GameObject ui = Build.Obj ("UI Root");
+			dfPanel tip = Build.Control<dfPanel> ("TipPanel", ui, 20, 600);
+			Build.Label ("Tip", tip.gameObject);
+			Build.Sprite ("LoadingIcon", ui, "loading").gameObject.AddComponent<global::Loading> ().tipObject = tip.gameObject;
 		}
 	}
 }

@@ -35,23 +35,11 @@ namespace UnityEngine
 
 		public override string ToString () { return name + " (" + GetType ().FullName + ")"; }
 
-		public static Object Instantiate (Object original)
-		{
-			GameObject go = original as GameObject;
-			Component c = original as Component;
-			if (c != null)
-				go = c.gameObject;
-			if (go == null)
-				throw new ArgumentException ("The thing you want to instantiate is null.");
-			GameObject clone = Engine.Clone (go, null);
-			clone.name = go.name + "(Clone)";
-			Engine.WakeUp (clone);
-			if (c != null)
-				return clone.components [go.components.IndexOf (c)];
-			return clone;
-		}
+		public static Object Instantiate (Object original) { return Copy (original, false, Vector3.zero, Quaternion.identity); }
 
-		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation)
+		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) { return Copy (original, true, position, rotation); }
+
+		static Object Copy (Object original, bool place, Vector3 position, Quaternion rotation)
 		{
 			GameObject go = original as GameObject;
 			Component c = original as Component;
@@ -61,8 +49,10 @@ namespace UnityEngine
 				throw new ArgumentException ("The thing you want to instantiate is null.");
 			GameObject clone = Engine.Clone (go, null);
 			clone.name = go.name + "(Clone)";
-			clone.transform.position = position;
-			clone.transform.rotation = rotation;
+			if (place) {
+				clone.transform.position = position;
+				clone.transform.rotation = rotation;
+			}
 			Engine.WakeUp (clone);
 			if (c != null)
 				return clone.components [go.components.IndexOf (c)];
@@ -172,12 +162,23 @@ namespace UnityEngine
 				Engine.ActiveChanged (this, now);
 		}
 
+		/// <summary>The first active object of that name; a name with slashes is a path of parents.</summary>
 		public static GameObject Find (string name)
 		{
+			string[] path = name.TrimStart ('/').Split ('/');
 			foreach (GameObject go in Engine.SceneObjects ())
-				if (go.name == name && go.activeInHierarchy)
+				if (go.activeInHierarchy && OnPath (go.transform, path, path.Length - 1, name.StartsWith ("/")))
 					return go;
 			return null;
+		}
+
+		static bool OnPath (Transform t, string[] path, int i, bool fromRoot)
+		{
+			if (t.name != path [i])
+				return false;
+			if (i == 0)
+				return !fromRoot || t.parent == null;
+			return t.parent != null && OnPath (t.parent, path, i - 1, fromRoot);
 		}
 
 		public static GameObject FindWithTag (string tag) { return FindGameObjectWithTag (tag); }

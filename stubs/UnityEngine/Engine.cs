@@ -63,6 +63,7 @@ namespace UnityEngine
 			pendingLevel = null;
 			pendingOperation = null;
 			fixedLeft = 0f;
+			hovered.Clear ();
 			Time.Reset ();
 			Input.Reset ();
 			GUI.Reset ();
@@ -94,6 +95,7 @@ namespace UnityEngine
 				Time.inFixed = false;
 			}
 			RunStarts ();
+			Pointer ();
 			foreach (MonoBehaviour mb in Running ())
 				Send (mb, "Update", null, false);
 			RunInvokes ();
@@ -119,6 +121,30 @@ namespace UnityEngine
 			int frames = Mathf.RoundToInt (seconds / FrameTime);
 			for (int i = 0; i < frames; i++)
 				Frame ();
+		}
+
+		static List<GUIElement> hovered = new List<GUIElement> ();
+
+		// OnMouseEnter and OnMouseExit as the pointer comes onto or leaves a GUI element, and
+		// OnMouseDown and OnMouseUp on the one under a tap.
+		static void Pointer ()
+		{
+			List<GUIElement> under = new List<GUIElement> ();
+			foreach (GameObject go in scene.ToArray ())
+				if (go.activeInHierarchy && go.guiTexture != null && go.guiTexture.enabled && go.guiTexture.HitTest (Input.mousePosition))
+					under.Add (go.guiTexture);
+			foreach (GUIElement e in hovered)
+				if (!under.Contains (e))
+					SendToAll (e.gameObject, "OnMouseExit", null);
+			foreach (GUIElement e in under)
+				if (!hovered.Contains (e))
+					SendToAll (e.gameObject, "OnMouseEnter", null);
+			if (Input.GetMouseButtonUp (0))
+				foreach (GUIElement e in under) {
+					SendToAll (e.gameObject, "OnMouseDown", null);
+					SendToAll (e.gameObject, "OnMouseUp", null);
+				}
+			hovered = under;
 		}
 
 		internal static void RequestLoad (string name, AsyncOperation op)
