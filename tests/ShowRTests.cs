@@ -94,6 +94,7 @@ public class ShowRTests
 		Assert.NotNull (GameObject.Find ("phaohoa(Clone)"));
 		Game.Run ("click Bt_go");
 		Assert.True (Game.Logged ("Level loaded: Shop"));
+		Assert.True (Game.Logged ("Ad: banner hidden"));
 		Assert.False (Game.Logged ("Error:"));
 		OpenWithSaves (data);
 		Assert.Contains ("text=\"500\"", Line ("Sovang"));

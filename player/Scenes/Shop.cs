@@ -100,10 +100,9 @@ namespace Player
 		// A DF-GUI button carrying BuyItemShopButton; the slot or item buttons read their parent's name.
 		static GameObject ShopButton (string name, GameObject parent, float x, float y = 0f)
 		{
-			dfButton b = Build.Control<dfButton> (name, parent, x, y);
-			b.Text = name;
-			Build.Add<BuyItemShopButton> (b.gameObject);
-			return b.gameObject;
+			GameObject b = Build.Control<dfButton> (name, parent, x, y).gameObject;
+			Build.Add<BuyItemShopButton> (b);
+			return b;
 		}
 
 		static void ShopPreview (dfButton button, GameObject item, dfPanel preview, dfPanel buy, dfSprite equip, GameObject setlanh, GameObject setnong)

@@ -21,6 +21,8 @@ namespace UnityEngine
 		static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo> ();
 		static string pendingLevel;
 		static AsyncOperation pendingOperation;
+		// An async load, as in Unity, finishes in a later frame: the scene that asked stays one more.
+		static bool pendingWait;
 		static float fixedLeft;
 		internal static bool building;
 
@@ -62,6 +64,7 @@ namespace UnityEngine
 			Log.Clear ();
 			pendingLevel = null;
 			pendingOperation = null;
+			pendingWait = false;
 			fixedLeft = 0f;
 			hovered.Clear ();
 			Time.Reset ();
@@ -111,7 +114,9 @@ namespace UnityEngine
 					destroys.Remove (p);
 					DestroyNow (p.target);
 				}
-			if (pendingLevel != null)
+			if (pendingLevel != null && pendingWait)
+				pendingWait = false;
+			else if (pendingLevel != null)
 				FinishLoad ();
 		}
 
@@ -155,6 +160,7 @@ namespace UnityEngine
 			}
 			pendingLevel = name;
 			pendingOperation = op;
+			pendingWait = op != null;
 		}
 
 		static void FinishLoad ()
