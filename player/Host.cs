@@ -92,7 +92,7 @@ namespace Player
 				return;
 			}
 			try {
-				bool taken = what == "click" ? control.Click () : what == "down" ? control.MouseDown () | control.Touch () : control.MouseUp ();
+				bool taken = what == "click" ? control.Click () : what == "down" ? control.MouseDown () : control.MouseUp ();
 				if (!taken)
 					Say (name + " is disabled");
 			} catch (Exception e) {
@@ -101,7 +101,8 @@ namespace Player
 			Engine.Frame ();
 		}
 
-		/// <summary>The level, the active DF-GUI controls and what OnGUI drew in the last frame.</summary>
+		/// <summary>The level, the active DF-GUI controls, the active models (objects with a renderer)
+		/// and what OnGUI drew in the last frame.</summary>
 		public static string Look ()
 		{
 			StringBuilder sb = new StringBuilder ();
@@ -118,6 +119,13 @@ namespace Player
 					sb.Append (" disabled");
 				Vector3 p = c.RelativePosition;
 				sb.Append (string.Format (CultureInfo.InvariantCulture, " at ({0:0},{1:0}) z={2}", p.x, p.y, c.ZOrder)).Append ('\n');
+			}
+			foreach (Renderer r in UnityEngine.Object.FindObjectsOfType (typeof(Renderer))) {
+				Vector3 p = r.transform.position, e = r.transform.eulerAngles;
+				sb.Append (string.Format (CultureInfo.InvariantCulture, "  model {0} at ({1:0.#},{2:0.#},{3:0.#}) rot ({4:0},{5:0},{6:0})", r.name, p.x, p.y, p.z, e.x, e.y, e.z));
+				if (r.sharedMaterial != null)
+					sb.Append (string.Format (CultureInfo.InvariantCulture, " {0} alpha {1:0.00}", r.sharedMaterial.name, r.sharedMaterial.color.a));
+				sb.Append ('\n');
 			}
 			foreach (string d in GUI.drawn)
 				sb.Append ("  gui ").Append (d).Append ('\n');

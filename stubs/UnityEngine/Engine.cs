@@ -136,7 +136,7 @@ namespace UnityEngine
 		{
 			List<GUIElement> under = new List<GUIElement> ();
 			foreach (GameObject go in scene.ToArray ())
-				if (go.activeInHierarchy && go.guiTexture != null && go.guiTexture.enabled && go.guiTexture.HitTest (Input.mousePosition))
+				if (go.components.Count > 1 && go.activeInHierarchy && go.guiTexture != null && go.guiTexture.enabled && go.guiTexture.HitTest (Input.mousePosition))
 					under.Add (go.guiTexture);
 			foreach (GUIElement e in hovered)
 				if (!under.Contains (e))
@@ -212,9 +212,10 @@ namespace UnityEngine
 		static List<MonoBehaviour> Running ()
 		{
 			List<MonoBehaviour> list = new List<MonoBehaviour> ();
-			foreach (GameObject go in scene.ToArray ())
-				if (!go.destroyed && go.activeInHierarchy)
-					foreach (Component c in go.components.ToArray ()) {
+			// Objects with only a Transform (most placeholders) are passed over first, cheaply.
+			foreach (GameObject go in scene)
+				if (go.components.Count > 1 && !go.destroyed && go.activeInHierarchy)
+					foreach (Component c in go.components) {
 						MonoBehaviour mb = c as MonoBehaviour;
 						if (mb != null && mb.enabled && mb.started && !mb.destroyed)
 							list.Add (mb);
@@ -225,7 +226,7 @@ namespace UnityEngine
 		static void RunStarts ()
 		{
 			foreach (GameObject go in scene.ToArray ())
-				if (!go.destroyed && go.activeInHierarchy)
+				if (go.components.Count > 1 && !go.destroyed && go.activeInHierarchy)
 					foreach (Component c in go.components.ToArray ()) {
 						MonoBehaviour mb = c as MonoBehaviour;
 						if (mb != null && mb.awoken && !mb.started && mb.enabled && !mb.destroyed && go.activeInHierarchy) {

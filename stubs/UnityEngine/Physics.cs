@@ -219,30 +219,53 @@ namespace UnityEngine
 			return false;
 		}
 
+		// A step's live colliders with their bodies and boxes, found once a step (the boxes of
+		// colliders with a body are read again, as those move), and the bodies to move.
+		static List<Collider> live = new List<Collider> ();
+		static List<Rigidbody> liveBodies = new List<Rigidbody> ();
+		static List<Bounds> liveBoxes = new List<Bounds> ();
+		static List<Rigidbody> moving = new List<Rigidbody> ();
+
 		static List<Collider> Live ()
 		{
 			List<Collider> list = new List<Collider> ();
-			foreach (GameObject go in Engine.SceneObjects ())
-				if (go.activeInHierarchy)
-					foreach (Component c in go.components)
-						if (c is Collider && ((Collider)c).enabled && !c.destroyed)
-							list.Add ((Collider)c);
+			Scan (list, null);
 			return list;
+		}
+
+		static void Scan (List<Collider> colliders, List<Rigidbody> bodies)
+		{
+			foreach (GameObject go in Engine.SceneObjects ())
+				if (go.components.Count > 1 && go.activeInHierarchy) {
+					Rigidbody body = null;
+					foreach (Component c in go.components) {
+						if (c is Collider && ((Collider)c).enabled && !c.destroyed)
+							colliders.Add ((Collider)c);
+						if (body == null && c is Rigidbody && !c.destroyed)
+							body = (Rigidbody)c;
+					}
+					if (bodies != null && body != null && !body.isKinematic)
+						bodies.Add (body);
+				}
 		}
 
 		internal static void Step (float dt)
 		{
-			List<Collider> colliders = Live ();
-			foreach (GameObject go in Engine.SceneObjects ()) {
-				Rigidbody body = go.rigidbody;
-				if (body == null || !go.activeInHierarchy || body.isKinematic)
-					continue;
-				Move (body, dt, colliders);
+			live.Clear ();
+			liveBodies.Clear ();
+			liveBoxes.Clear ();
+			moving.Clear ();
+			Scan (live, moving);
+			foreach (Collider c in live) {
+				liveBodies.Add (c.attachedRigidbody);
+				liveBoxes.Add (c.bounds);
 			}
-			Touching (colliders);
+			foreach (Rigidbody body in moving)
+				Move (body, dt);
+			Touching ();
 		}
 
-		static void Move (Rigidbody body, float dt, List<Collider> colliders)
+		static void Move (Rigidbody body, float dt)
 		{
 			RigidbodyConstraints c = body.constraints;
 			Vector3 v = body.velocity;
@@ -266,10 +289,12 @@ namespace UnityEngine
 				if (own == null || !own.enabled || own.isTrigger)
 					continue;
 				Bounds mine = own.bounds;
-				foreach (Collider other in colliders) {
-					if (other.isTrigger || other.attachedRigidbody == body || Ignored (own, other))
+				for (int k = 0; k < live.Count; k++) {
+					Collider other = live [k];
+					Rigidbody ob = liveBodies [k];
+					if (other.isTrigger || (object)ob == body || Ignored (own, other))
 						continue;
-					Bounds b = other.bounds;
+					Bounds b = ob == null ? liveBoxes [k] : other.bounds;
 					if (!mine.Intersects (b))
 						continue;
 					float push;
@@ -277,6 +302,10 @@ namespace UnityEngine
 						push = Get (b.min, axis) - Get (mine.max, axis);
 					else
 						push = Get (b.max, axis) - Get (mine.min, axis);
+					// An overlap deeper than this move and than on another axis was not made by
+					// this move (a body resting on a box, off by a rounding): it is left alone.
+					if (Mathf.Abs (push) > Mathf.Abs (step * dt) + 0.001f && Mathf.Abs (push) > Shallowest (mine, b, axis))
+						continue;
 					Vector3 back = Vector3.zero;
 					if (axis == 0) back.x = push;
 					else if (axis == 1) back.y = push;
@@ -299,6 +328,16 @@ namespace UnityEngine
 
 		static float Get (Vector3 v, int axis) { return axis == 0 ? v.x : axis == 1 ? v.y : v.z; }
 
+		// The least depth of an overlap on the two axes other than this one.
+		static float Shallowest (Bounds a, Bounds b, int axis)
+		{
+			float least = Mathf.Infinity;
+			for (int k = 0; k < 3; k++)
+				if (k != axis)
+					least = Mathf.Min (least, Mathf.Min (Get (a.max, k) - Get (b.min, k), Get (b.max, k) - Get (a.min, k)));
+			return least;
+		}
+
 		static bool Overlap (Bounds a, Bounds b, float skin)
 		{
 			Vector3 a0 = a.min, a1 = a.max, b0 = b.min, b1 = b.max;
@@ -312,19 +351,23 @@ namespace UnityEngine
 		}
 
 		// Finds the touching pairs with a body in them and sends enter, stay and exit messages.
-		static void Touching (List<Collider> colliders)
+		static void Touching ()
 		{
 			Dictionary<long, Contact> now = new Dictionary<long, Contact> ();
-			for (int i = 0; i < colliders.Count; i++) {
-				Collider a = colliders [i];
-				Rigidbody ra = a.attachedRigidbody;
-				for (int j = i + 1; j < colliders.Count; j++) {
-					Collider b = colliders [j];
-					Rigidbody rb = b.attachedRigidbody;
+			int n = live.Count;
+			for (int i = 0; i < n; i++)
+				if (liveBodies [i] != null)
+					liveBoxes [i] = live [i].bounds;
+			for (int i = 0; i < n; i++) {
+				Collider a = live [i];
+				Rigidbody ra = liveBodies [i];
+				for (int j = i + 1; j < n; j++) {
+					Collider b = live [j];
+					Rigidbody rb = liveBodies [j];
 					if ((ra == null && rb == null) || ra == rb || Ignored (a, b))
 						continue;
 					bool trigger = a.isTrigger || b.isTrigger;
-					if (Overlap (a.bounds, b.bounds, trigger ? 0f : 0.01f))
+					if (Overlap (liveBoxes [i], liveBoxes [j], trigger ? 0f : 0.01f))
 						now [Key (a, b)] = new Contact { a = a, b = b, trigger = trigger };
 				}
 			}
