@@ -101,8 +101,8 @@ namespace Player
 			Engine.Frame ();
 		}
 
-		/// <summary>The level, the active DF-GUI controls, the active models (objects with a renderer)
-		/// and what OnGUI drew in the last frame.</summary>
+		/// <summary>The level, the active DF-GUI controls, the active models (objects with a renderer),
+		/// GUITextures (screen rect, origin bottom left), particles, and what OnGUI drew in the last frame.</summary>
 		public static string Look ()
 		{
 			StringBuilder sb = new StringBuilder ();
@@ -125,6 +125,17 @@ namespace Player
 				sb.Append (string.Format (CultureInfo.InvariantCulture, "  model {0} at ({1:0.#},{2:0.#},{3:0.#}) rot ({4:0},{5:0},{6:0})", r.name, p.x, p.y, p.z, e.x, e.y, e.z));
 				if (r.sharedMaterial != null)
 					sb.Append (string.Format (CultureInfo.InvariantCulture, " {0} alpha {1:0.00}", r.sharedMaterial.name, r.sharedMaterial.color.a));
+				sb.Append ('\n');
+			}
+			foreach (GUITexture g in UnityEngine.Object.FindObjectsOfType (typeof(GUITexture)))
+				if (g.enabled) {
+					Rect r = g.GetScreenRect ();
+					sb.Append (string.Format (CultureInfo.InvariantCulture, "  guitexture {0} {1} at ({2:0},{3:0}) size {4:0}x{5:0}\n", g.name, g.texture == null ? "(none)" : g.texture.name, r.x, r.y, r.width, r.height));
+				}
+			foreach (ParticleEmitter e in UnityEngine.Object.FindObjectsOfType (typeof(ParticleEmitter))) {
+				sb.Append ("  particles ").Append (e.name);
+				foreach (Particle p in e.particles)
+					sb.Append (string.Format (CultureInfo.InvariantCulture, " ({0:0.#},{1:0.#},{2:0.#})", p.position.x, p.position.y, p.position.z));
 				sb.Append ('\n');
 			}
 			foreach (string d in GUI.drawn)

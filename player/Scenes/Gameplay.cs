@@ -12,15 +12,18 @@ namespace Player
 		static GameObject[] rideBikes;
 		// The camera "Camera": CameraControl, MapControl and SoundClick.
 		static GameObject rideCamera;
-		// The DF-GUI root "GUI" (EventGUI): InGameGUI, Caught, PausePanel, MenuView, SaveMe, GameOver.
+		// The DF-GUI root "GUI" (EventGUI): InGameGUI, Caught, PausePanel, ConfirmQuit, SaveMe, GameOver.
 		static GameObject rideGUI;
 		// "InGameGUI": the ride's buttons, labels, gauges and tutorial hints.
 		static GameObject rideInGame;
-		// "PausePanel" and "MenuView", inactive: PauseScrip's views, EventGUI's and BackScrip's menu.
-		static GameObject ridePause, rideMenu;
+		// "PausePanel", inactive: EventGUI's DF-GUI pause panel.
+		static GameObject ridePause;
+		// PauseScrip on "PauseControl": its views "PauseView" and "MenuView" (inactive) and its
+		// gameplay view "GameView", which BackScrip's Escape shows and hides too.
+		static PauseScrip ridePauseScrip;
 		// The inactive "Boss" placeholder that MapControl shows and the bikes' boss points at.
 		static GameObject rideBoss;
-		// SaveMe on "ButtonSave" in the inactive "SaveMe" panel; its policeScript is left unset.
+		// SaveMe on "ButtonSave" in the inactive "SaveMe" panel; GameplayEnemies sets its policeScript.
 		static SaveMe rideSaveMe;
 		// The inactive "GameOver" panel (GameOverScrip) every bike shows at the end of a run.
 		static GameObject rideGameOver;
@@ -42,6 +45,13 @@ namespace Player
 			Build.Control<dfButton> ("ButtonNitro", ingame, 10f, 650f);
 			Build.Control<dfButton> ("ButtonGun", ingame, 380f, 650f);
 			Build.Control<dfButton> ("ButtonPause", ingame, 420f, 10f);
+			// The GUITexture faces of the nitro and gun buttons (GunButton, NitroButton).
+			NitroButton nitroFace = Build.Add<NitroButton> (RideTexture ("NitroButtonTexture", 10f));
+			nitroFace.normalTexture = Build.Tex ("nitro_normal");
+			nitroFace.rollOverTexture = Build.Tex ("nitro_over");
+			GunButton gunFace = Build.Add<GunButton> (RideTexture ("GunButtonTexture", 380f));
+			gunFace.normalTexture = Build.Tex ("gun_normal");
+			gunFace.rollOverTexture = Build.Tex ("gun_over");
 			Build.Label ("coinlabel", ingame, "0");
 			Build.Sprite ("nitro", ingame, "nitro");
 			Build.Label ("met", ingame, "0");
@@ -60,20 +70,22 @@ namespace Player
 			Build.Label ("Thongbao", popup.gameObject);
 			GameObject caught = Build.Sprite ("Caught", gui, "bicanhsatbat").gameObject;
 
-			// What the pause, Save Me and game over scripts need to start (their jobs are issue 9's).
+			// EventGUI's DF-GUI pause panel, and PauseScrip's own views of immediate-mode buttons
+			// with its gameplay view: not InGameGUI, which its state 0 would turn back on every frame
+			// over Save Me and the game over screen. GameplayPause fills them.
 			ridePause = Build.Control<dfPanel> ("PausePanel", gui).gameObject;
-			rideMenu = Build.Control<dfPanel> ("MenuView", gui).gameObject;
 			ridePause.SetActive (false);
-			rideMenu.SetActive (false);
 			events.pausePanel = ridePause;
 			events.inGameGUI = ingame;
-			PauseScrip pause = Build.Obj ("PauseControl").AddComponent<PauseScrip> ();
-			pause.pauseView = ridePause;
-			pause.menuView = rideMenu;
-			pause.myGUI = ingame;
+			PauseScrip pause = ridePauseScrip = Build.Obj ("PauseControl").AddComponent<PauseScrip> ();
+			pause.pauseView = Build.Obj ("PauseView");
+			pause.menuView = Build.Obj ("MenuView");
+			pause.myGUI = Build.Obj ("GameView");
+			pause.pauseView.SetActive (false);
+			pause.menuView.SetActive (false);
 			BackScrip back = Build.Obj ("Back").AddComponent<BackScrip> ();
-			back.menu = ridePause;
-			back.show = ingame;
+			back.menu = pause.pauseView;
+			back.show = pause.myGUI;
 			GameObject saveme = Build.Control<dfPanel> ("SaveMe", gui).gameObject;
 			Build.Sprite ("Time", saveme);
 			rideSaveMe = Build.Control<dfButton> ("ButtonSave", saveme).gameObject.AddComponent<SaveMe> ();
@@ -207,6 +219,10 @@ namespace Player
 			bike.right = Build.Obj ("right", go, 0.5f, 0f, 0f).transform;
 			bike.psbullet = Build.Obj ("psbullet", go, 0.5f, 0.5f, 1.5f).transform;
 			bike.positionEffectNitro = Build.Obj ("positionEffectNitro", go, 0f, 0f, -1f).transform;
+			Build.Add<MuzzleFlashAnimate> (RideModel ("MuzzleFlash", bike.psbullet.gameObject, 0f));
+			// The wind cutter in front of the rider, its alpha flickering (WinCutter).
+			GameObject cutter = RideModel ("WinCutter", go, 1.5f);
+			Build.Add<WinCutter> (cutter).meshRenderer = cutter.GetComponent<MeshRenderer> ();
 
 			// The gun's bullet flies 300 a second and leaves a spark where it ends.
 			GameObject bullet = Build.Obj ("Bullet");
@@ -244,11 +260,28 @@ namespace Player
 			return bike;
 		}
 
+		// A GUITexture of 90x60 at screen pixels x, 90 (origin bottom left): scale 0, so its rect is the inset.
+		static GameObject RideTexture (string name, float x)
+		{
+			GameObject go = Build.Obj (name);
+			go.transform.localScale = Vector3.zero;
+			Build.Add<GUITexture> (go).pixelInset = new Rect (x, 90f, 90f, 60f);
+			return go;
+		}
+
+		// A placeholder model with its own material, z ahead of its parent.
+		static GameObject RideModel (string name, GameObject parent, float z)
+		{
+			GameObject go = Build.Obj (name, parent, 0f, 0f, z);
+			Build.Add<MeshRenderer> (go).sharedMaterial = new Material (name);
+			return go;
+		}
+
 		// A short-lived effect prefab.
 		static GameObject RideEffect (string name)
 		{
 			GameObject effect = Build.Obj (name);
-			Build.Add<EffectTankFireControl> (effect).time_dell = 1f;
+			Build.Add<EffectTankFireControl> (effect);
 			return Build.Prefab (effect);
 		}
 
@@ -258,6 +291,7 @@ namespace Player
 			GameObject item = Build.Obj (name, parent, at.x, at.y, at.z);
 			item.tag = tag;
 			Build.Box (item, Vector3.zero, new Vector3 (2.5f, height, 2.5f), true);
+			Build.Add<MeshRenderer> (item);
 			if (tag == "coin")
 				Build.Add<CoinControl> (item);
 			else if (tag == "sung" || tag == "gay")

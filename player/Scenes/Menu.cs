@@ -20,6 +20,22 @@ namespace Player
 			Build.Obj ("NewBehaviourScript").AddComponent<NewBehaviourScript> ();
 			Build.Obj ("MenuCt").AddComponent<MenuCt> ();
 
+			// A GUITexture button at the bottom left, clear of the quit dialog's and FacebookGUI's
+			// buttons: MainMenuBtns goes to the bike shop on release. The debug overlays: ButtonClick
+			// prints its rect and dims it and two more under a tap, Resize (800x480 as ButtonClick)
+			// logs the level count and index, FacebookGUI (480x800) has its own four buttons.
+			GUITexture norm = MenuTexture ("MainMenuBtn", 20, 20);
+			MainMenuBtns btn = norm.gameObject.AddComponent<MainMenuBtns> ();
+			btn.levelToLoad = "ShowR";
+			btn.normalTexture = (Texture2D)norm.texture;
+			btn.rollOverTexture = Build.Tex ("MainMenuBtn_over", 120, 60);
+			ButtonClick debug = Build.Obj ("ButtonClick").AddComponent<ButtonClick> ();
+			debug.btnNorm = norm;
+			debug.btnCheck = MenuTexture ("btnCheck", 20, 90);
+			debug.btnTime = MenuTexture ("btnTime", 20, 250);
+			debug.gameObject.AddComponent<Resize> ();
+			Build.Obj ("FacebookGUI").AddComponent<FacebookGUI> ();
+
 			dfSprite nen = Build.Sprite ("nen", root, "nen");
 			string[] main = { "Bt_play", "Bt_Achievement", "Bt_moregame", "Bt_setting", "Bt_Signin", "Bt_info", "Ads", "Bt_facebook" };
 			for (int i = 0; i < main.Length; i++)
@@ -52,6 +68,17 @@ namespace Player
 			QuitButton ("YESMENU", "Yes", new Rect (260, 560, 160, 60), quit, back, sound, nen);
 			back.menu = quit;
 			quit.SetActive (false);
+		}
+
+		// A GUITexture of 120x60 at screen pixels x, y (origin bottom left): scale 0, so its rect is the inset.
+		static GUITexture MenuTexture (string name, float x, float y)
+		{
+			GameObject go = Build.Obj (name);
+			go.transform.localScale = Vector3.zero;
+			GUITexture t = go.AddComponent<GUITexture> ();
+			t.texture = Build.Tex (name, 120, 60);
+			t.pixelInset = new Rect (x, y, 120, 60);
+			return t;
 		}
 
 		static void MenuButton (string name, GameObject parent, float x, float y)

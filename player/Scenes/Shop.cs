@@ -89,6 +89,7 @@ namespace Player
 			Build.Tween (notice.gameObject, new Vector3 (-1000, 350, 0), new Vector3 (90, 350, 0), 0.3f);
 			Build.Label ("TextThongbao", notice.gameObject);
 			Build.Obj ("Back").AddComponent<BackScrip> ();
+			Build.Obj ("ShopCt").AddComponent<ShopCt> ();
 		}
 
 		static GameObject ShopHidden (GameObject go)

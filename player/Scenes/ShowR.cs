@@ -16,8 +16,15 @@ namespace Player
 			Build.Label ("Sovang", null);
 
 			GameObject[] motos = new GameObject[6];
-			for (int i = 0; i < 6; i++)
+			for (int i = 0; i < 6; i++) {
 				Build.Add<MotoShopControl> (motos [i] = Build.Obj ("moto" + (i + 1)));
+				Build.Add<MeshRenderer> (Build.Obj ("wheel", motos [i], 0f, 0f, 1f)).gameObject.AddComponent<WheelControl> ();
+			}
+			// Sparkles drawn in to the showcase (ParticleConvergence finds "Convergence").
+			Build.Obj ("Convergence", (Transform)null, 0f, 1f, 2f);
+			ParticleEmitter sparkle = Build.Add<ParticleEmitter> (Build.Obj ("Sparkle"));
+			sparkle.particles = new Particle[] { ShowParticle (-4f, 1f, 2f), ShowParticle (4f, 1f, 2f), ShowParticle (0f, 5f, 2f) };
+			Build.Add<ParticleConvergence> (sparkle.gameObject);
 			GameObject fireworks = Build.Prefab (Build.Obj ("phaohoa", (Transform)null, 0f, 1f, 2f));
 
 			// The shop panel: BackScrip and BuyIAB hide it while the top-up panel shows. The arrow,
@@ -58,6 +65,8 @@ namespace Player
 			Build.Tween (thongbao.gameObject, new Vector3 (-1000f, 350f, 0f), new Vector3 (40f, 350f, 0f));
 			Build.Label ("TextThongbao", thongbao.gameObject);
 		}
+
+		static Particle ShowParticle (float x, float y, float z) { return new Particle { position = new Vector3 (x, y, z), energy = 1f, size = 0.2f, color = Color.white }; }
 
 		static void ShopWith (ShopControl shop, GameObject[] motos, GameObject fireworks)
 		{

@@ -225,6 +225,8 @@ namespace UnityEngine
 		static List<Rigidbody> liveBodies = new List<Rigidbody> ();
 		static List<Bounds> liveBoxes = new List<Bounds> ();
 		static List<Rigidbody> moving = new List<Rigidbody> ();
+		// Pairs a body was pushed apart in this step: they touch even if the other moved on.
+		static HashSet<long> pushed = new HashSet<long> ();
 
 		static List<Collider> Live ()
 		{
@@ -255,6 +257,7 @@ namespace UnityEngine
 			liveBodies.Clear ();
 			liveBoxes.Clear ();
 			moving.Clear ();
+			pushed.Clear ();
 			Scan (live, moving);
 			foreach (Collider c in live) {
 				liveBodies.Add (c.attachedRigidbody);
@@ -276,7 +279,7 @@ namespace UnityEngine
 			if ((c & RigidbodyConstraints.FreezePositionX) != 0) v.x = 0f;
 			if ((c & RigidbodyConstraints.FreezePositionY) != 0) v.y = 0f;
 			if ((c & RigidbodyConstraints.FreezePositionZ) != 0) v.z = 0f;
-			Collider own = body.GetComponent<Collider> ();
+			Collider own = Solid (body);
 			for (int axis = 0; axis < 3; axis++) {
 				float step = axis == 0 ? v.x : axis == 1 ? v.y : v.z;
 				if (step == 0f)
@@ -311,6 +314,7 @@ namespace UnityEngine
 					else if (axis == 1) back.y = push;
 					else back.z = push;
 					body.transform.position += back;
+					pushed.Add (Key (own, other));
 					mine = own.bounds;
 					if (axis == 0) v.x = 0f;
 					else if (axis == 1) v.y = 0f;
@@ -324,6 +328,21 @@ namespace UnityEngine
 			if ((c & RigidbodyConstraints.FreezeRotationZ) != 0) w.z = 0f;
 			if (w != Vector3.zero)
 				body.transform.rotation = Quaternion.Euler (w * Mathf.Rad2Deg * dt) * body.transform.rotation;
+		}
+
+		// The collider that stops a body: its own, or else a solid one on a child without a body of
+		// its own (a compound collider, as a body resting on its child's box).
+		static Collider Solid (Rigidbody body)
+		{
+			Collider own = body.GetComponent<Collider> ();
+			if (own != null && own.enabled && !own.isTrigger)
+				return own;
+			foreach (Transform child in body.transform) {
+				Collider c = child.GetComponent<Collider> ();
+				if (c != null && c.enabled && !c.isTrigger && child.rigidbody == null)
+					return c;
+			}
+			return own;
 		}
 
 		static float Get (Vector3 v, int axis) { return axis == 0 ? v.x : axis == 1 ? v.y : v.z; }
@@ -367,7 +386,7 @@ namespace UnityEngine
 					if ((ra == null && rb == null) || ra == rb || Ignored (a, b))
 						continue;
 					bool trigger = a.isTrigger || b.isTrigger;
-					if (Overlap (liveBoxes [i], liveBoxes [j], trigger ? 0f : 0.01f))
+					if (Overlap (liveBoxes [i], liveBoxes [j], trigger ? 0f : 0.01f) || (!trigger && pushed.Contains (Key (a, b))))
 						now [Key (a, b)] = new Contact { a = a, b = b, trigger = trigger };
 				}
 			}
