@@ -26,7 +26,7 @@ public class AchievementTests
 
 	static T Part<T> (int type, string child) where T : dfControl
 	{
-		return GameObject.Find ("Achievement" + type).transform.Find (child).GetComponent<T> ();
+		return Game.Find<T> ("Achievement" + type + "/" + child);
 	}
 
 	[Fact]
@@ -45,7 +45,7 @@ public class AchievementTests
 		Assert.Equal (new Color32 (80, 80, 80, 255), Part<dfSprite> (3, "iconCoin").Color);
 		Assert.Equal ("200", Game.Find<dfLabel> ("sovang").Text);
 
-		Game.Run ("click Get", "wait 0.5");
+		Game.Run ("click Achievement1/Get", "wait 0.5");
 		Assert.Equal ("+200", Game.Find<dfLabel> ("vangcong").Text);
 		int shown = int.Parse (Game.Find<dfLabel> ("sovang").Text);
 		Assert.InRange (shown, 201, 399);

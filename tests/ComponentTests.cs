@@ -54,9 +54,7 @@ public class ComponentTests
 	[Fact]
 	public void APickupMissedIsPutAway30BehindTheBikeAndTheMuzzleFlashHidesOnPause ()
 	{
-		string data = Game.NewData ();
-		Game.Save (data, "checkfirst", false);
-		From ("gameplay", data);
+		Game.Ride ();
 		Game.Run ("wait 4.5");
 		Assert.Contains ("guitexture GunButtonTexture gun_normal at (380,90) size 90x60", Game.Look ());
 		// Steer well off the centre lane (the attack zone takes pickups too), past the red nitro at z 500.

@@ -1,36 +1,21 @@
-using Player;
 using UnityEngine;
 using Xunit;
 
 [Collection ("game")]
 public class EnemyTests
 {
-	// A run after the tutorial, on saved weapons if given.
-	static void Ride (string data = null)
-	{
-		data = data ?? Game.NewData ();
-		Game.Save (data, "checkfirst", false);
-		Game.Start ("loading111", data);
-		Game.Run ("wait 0.02");
-		Host.Start (data, "gameplay");
-	}
-
-	static string Text (string name) { return Game.Find<dfLabel> (name).Text; }
-
-	static Transform Bike { get { return GameObject.Find ("Motorcycle").transform; } }
-
-	static BikeControler Rider { get { return Bike.GetComponent<BikeControler> (); } }
+	static BikeControler Rider { get { return Game.Bike.GetComponent<BikeControler> (); } }
 
 	static CoinInfo Coins { get { return Game.Find<CoinInfo> ("CoinInfo"); } }
 
 	// Puts the bike at x, z (on the road), keeping its height.
-	static void Put (float x, float z) { Bike.position = new Vector3 (x, Bike.position.y, z); }
+	static void Put (float x, float z) { Game.Bike.position = new Vector3 (x, Game.Bike.position.y, z); }
 
 	// Puts a live biker of CallEnemy beside the bike, dx to its side and dz along, riding with it.
 	static MotorEnemyScrip Beside (float dx, float dz)
 	{
 		MotorEnemyScrip biker = Object.FindObjectOfType (typeof (MotorEnemyScrip)) as MotorEnemyScrip;
-		biker.transform.position = Bike.position + new Vector3 (dx, 0f, dz);
+		biker.transform.position = Game.Bike.position + new Vector3 (dx, 0f, dz);
 		biker.speed = 30f;
 		return biker;
 	}
@@ -38,27 +23,27 @@ public class EnemyTests
 	[Fact]
 	public void BulletsKillABikerAndATaxiInTheirPathThenTheBatTakesOver ()
 	{
-		Ride ();
+		Game.Ride ();
 		// The biker ahead on the centre lane, in the gun's line.
 		Game.Run ("wait 4.5", "down ButtonGun", "wait 0.5");
 		Assert.Equal (1, Coins.hit);
 		Assert.Equal (2, MotoState.kill);
-		Assert.Equal ("x4", Text ("soluong"));
+		Assert.Equal ("x4", Game.Text ("soluong"));
 		Assert.Contains ("model Explosion(Clone)", Game.Look ());
 		// In the right lane, a biker from behind, then the slow traffic taxi: two bullets of 50
 		// for its 75 hp.
 		Game.Run ("wait 3.5");
-		Put (GameObject.Find ("Quanlyxeco/Taxi").transform.position.x - 0.5f, Bike.position.z);
+		Put (GameObject.Find ("Quanlyxeco/Taxi").transform.position.x - 0.5f, Game.Bike.position.z);
 		Game.Run ("down ButtonGun", "wait 0.4", "down ButtonGun", "wait 0.4");
 		Assert.Equal (2, Coins.hit);
 		Assert.NotNull (GameObject.Find ("Quanlyxeco/Taxi"));
 		Game.Run ("down ButtonGun", "wait 0.6");
 		Assert.Null (GameObject.Find ("Quanlyxeco/Taxi"));
 		Assert.Equal (3, Coins.hit);
-		Assert.Equal ("x1", Text ("soluong"));
+		Assert.Equal ("x1", Game.Text ("soluong"));
 		// The last bullet, then the bat with its four swings.
 		Game.Run ("down ButtonGun", "wait 0.4");
-		Assert.Equal ("x4", Text ("soluong"));
+		Assert.Equal ("x4", Game.Text ("soluong"));
 		Assert.Equal ("icongay", Game.Find<dfSprite> ("hinhanh").SpriteName);
 		Assert.False (Game.Logged ("Error:"));
 	}
@@ -66,7 +51,7 @@ public class EnemyTests
 	[Fact]
 	public void ObstaclesAndTrafficAppearAheadGoBehindHurtAndACarHitEndsTheRun ()
 	{
-		Ride ();
+		Game.Ride ();
 		// CallEnemy spawns what is within 500 once play starts; Quanlyxeco's taxi at 300 waits
 		// until the bike is within 100, and goes off 5 behind it.
 		Game.Run ("wait 3");
@@ -75,14 +60,14 @@ public class EnemyTests
 		Assert.Contains ("model Taxi(Clone)", Game.Look ());
 		Assert.Null (GameObject.Find ("Quanlyxeco/Taxi"));
 		Game.Run ("wait 4");
-		Assert.True (GameObject.Find ("Quanlyxeco/Taxi").transform.position.z - Bike.position.z < 100f);
+		Assert.True (GameObject.Find ("Quanlyxeco/Taxi").transform.position.z - Game.Bike.position.z < 100f);
 		Game.Run ("wait 11");
 		Assert.Null (GameObject.Find ("Quanlyxeco/Taxi"));
 		// A barrier on the left lane at 855 costs 20 hp and stops the bike.
 		Put (62.6f, 830f);
 		Game.Run ("wait 1.2");
 		Assert.Equal (80f, Rider.hp);
-		Assert.True (Bike.position.z < 855f);
+		Assert.True (Game.Bike.position.z < 855f);
 		// Into the back of the slower Humer at 1194: the run is over.
 		Transform humer = GameObject.Find ("Humer(Clone)").transform;
 		Put (humer.position.x, humer.position.z - 15f);
@@ -94,7 +79,7 @@ public class EnemyTests
 	[Fact]
 	public void ABikerBesideSlowsTheBikeAndItsSwingCostsTwentyAfterFourTenths ()
 	{
-		Ride ();
+		Game.Ride ();
 		Game.Run ("wait 5");
 		// Its head level with the bike, 1.5 to the right: it swings, and 0.4 s later it costs 20.
 		MotorEnemyScrip biker = Beside (1.5f, -1.2f);
@@ -108,22 +93,22 @@ public class EnemyTests
 		// Against the bike: slowed towards 20.
 		Beside (1f, 0f);
 		Game.Run ("wait 0.3");
-		Assert.True (Bike.rigidbody.velocity.z < 25f);
+		Assert.True (Game.Bike.rigidbody.velocity.z < 25f);
 		Assert.False (Game.Logged ("Error:"));
 	}
 
 	[Fact]
 	public void ThePoliceRidesAlongSitsOutChasesAndAStrikeCatchesTheBike ()
 	{
-		Ride ();
+		Game.Ride ();
 		Game.Run ("wait 6");
 		Transform cop = GameObject.Find ("Police").transform;
-		Assert.InRange (Bike.position.z - cop.position.z, 4f, 8f);
+		Assert.InRange (Game.Bike.position.z - cop.position.z, 4f, 8f);
 		Game.Run ("wait 8");
-		Assert.True (Bike.position.z - cop.position.z > 100f);
+		Assert.True (Game.Bike.position.z - cop.position.z > 100f);
 		Game.Run ("wait 10");
-		Assert.InRange (Bike.position.z - cop.position.z, 0f, 5f);
-		Assert.InRange (Mathf.Abs (Bike.position.x - cop.position.x), 0f, 3f);
+		Assert.InRange (Game.Bike.position.z - cop.position.z, 0f, 5f);
+		Assert.InRange (Mathf.Abs (Game.Bike.position.x - cop.position.x), 0f, 3f);
 		Game.Run ("wait 3.5");
 		Assert.Equal (GameOverScrip.GAME_PLAY, GameOverScrip.state);
 		Game.Run ("wait 1.5");
@@ -137,7 +122,7 @@ public class EnemyTests
 	[Fact]
 	public void TheBossRushesSlashesShootsFiresItsLaserAndDiesToBulletsAndHits ()
 	{
-		Ride ();
+		Game.Ride ();
 		Game.Run ("wait 4");
 		// The boss alone: the road's obstacles stay off.
 		GameObject.Find ("CallEnemy").SetActive (false);
@@ -149,7 +134,7 @@ public class EnemyTests
 		Assert.Contains ("model BossWarning", Game.Look ());
 		Game.Run ("wait 3.5");
 		Assert.Equal ("ChemTrai", boss.animation.clip);
-		Assert.InRange (boss.transform.position.z - Bike.position.z, 5f, 12f);
+		Assert.InRange (boss.transform.position.z - Game.Bike.position.z, 5f, 12f);
 		Game.Run ("wait 8.5");
 		Assert.Equal ("BanSung", boss.animation.clip);
 		Assert.NotNull (GameObject.Find ("Boss/MuzzleFlash"));
@@ -158,7 +143,7 @@ public class EnemyTests
 		Assert.NotNull (GameObject.Find ("Boss/Laser"));
 		Assert.True (Rider.hp < 80f);
 		// A bullet hits it, a kill each; Boss.Hit finishes it.
-		Put (74.5f, Bike.position.z);
+		Put (74.5f, Game.Bike.position.z);
 		Game.Run ("down ButtonGun", "wait 0.2");
 		Assert.Equal (1, MotoState.kill);
 		Boss.Hit (1000);

@@ -40,6 +40,30 @@ public static class Game
 		Host.Start (Data, scene);
 	}
 
+	/// <summary>A run after the tutorial: the splash reads the saves, then gameplay starts; alone
+	/// switches off the police and CallEnemy's riders, so the bike rides on its own.</summary>
+	public static void Ride (string data = null, bool alone = false)
+	{
+		data = data ?? NewData ();
+		Save (data, "checkfirst", false);
+		Start ("loading111", data);
+		Run ("wait 0.02");
+		Host.Start (data, "gameplay");
+		if (alone) {
+			GameObject.Find ("Police").SetActive (false);
+			GameObject.Find ("CallEnemy").SetActive (false);
+		}
+	}
+
+	public static Transform Bike { get { return GameObject.Find ("Motorcycle").transform; } }
+
+	/// <summary>A value the game saved in the current data folder.</summary>
+	public static T Saved<T> (string key)
+	{
+		Application.persistentDataPath = Data;
+		return ES2.Load<T> (key);
+	}
+
 	public static void Run (params string[] commands)
 	{
 		foreach (string c in commands)
@@ -51,6 +75,8 @@ public static class Game
 	public static bool Logged (string text) { return Log.Exists (l => l.Contains (text)); }
 
 	public static int Count (string text) { return Log.FindAll (l => l.Contains (text)).Count; }
+
+	public static string Text (string label) { return Find<dfLabel> (label).Text; }
 
 	public static T Find<T> (string name) where T : Component
 	{

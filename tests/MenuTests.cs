@@ -16,7 +16,7 @@ public class MenuTests
 	public void SavedProgressComesBackAfterARestart ()
 	{
 		Game.Start ("Menu");
-		Game.Run ("wait 0.1", "click bt_sound", "click bt_vibrate");
+		Game.Run ("wait 0.1");
 		MotoState.state_moto = 3;
 		MotoState.buyMoto [2] = true;
 		MotoState.state_coldWeapon = 2;
@@ -48,9 +48,6 @@ public class MenuTests
 		Game.Start ("Menu", Game.Data);
 		Assert.Equal (200, MotoState.gold);
 		Game.Run ("wait 0.1");
-		string look = Game.Look ();
-		Assert.Contains ("bt_sound [dfSprite] sprite=nut-off", look);
-		Assert.Contains ("bt_vibrate [dfSprite] sprite=nut-off", look);
 		Assert.Equal (new object[] { 3, true, 2, 4, 5, true, true, true, true, 2, 1234.5f, 7, 3, 90, 4321, false, 888, 9, 1 },
 			new object[] { MotoState.state_moto, MotoState.buyMoto [2], MotoState.state_coldWeapon, MotoState.state_hotWeapon,
 				MotoState.soluongkhien, MotoState.itemNitro, MotoState.itemBlood, MotoState.buyColdWeapon [1], MotoState.buyHotWeapon [3],

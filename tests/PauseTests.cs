@@ -1,22 +1,10 @@
 using System.Globalization;
-using Player;
 using UnityEngine;
 using Xunit;
 
 [Collection ("game")]
 public class PauseTests
 {
-	// A run after the tutorial, playing from about 5 s.
-	static void Ride (string data = null)
-	{
-		data = data ?? Game.NewData ();
-		Game.Save (data, "checkfirst", false);
-		Game.Start ("loading111", data);
-		Game.Run ("wait 0.02");
-		Host.Start (data, "gameplay");
-		Game.Run ("wait 5");
-	}
-
 	// The road gives way under the bike for a moment: it falls and the run is over.
 	static void Fall ()
 	{
@@ -27,29 +15,19 @@ public class PauseTests
 		Assert.Equal (GameOverScrip.GAME_OVER, GameOverScrip.state);
 	}
 
-	static string Text (string name) { return Game.Find<dfLabel> (name).Text; }
-
-	static Transform Bike { get { return GameObject.Find ("Motorcycle").transform; } }
-
-	static T Saved<T> (string key)
-	{
-		Application.persistentDataPath = Game.Data;
-		return ES2.Load<T> (key);
-	}
-
 	[Fact]
 	public void ThePauseButtonStopsTimeAndItsPanelResumesTogglesQuitsToShopAndRetries ()
 	{
-		Ride ();
-		Game.Run ("click ButtonPause");
+		Game.Ride ();
+		Game.Run ("wait 5", "click ButtonPause");
 		Assert.Equal (0f, Time.timeScale);
 		Assert.Contains ("Button Resume [dfButton]", Game.Look ());
 		Assert.DoesNotContain ("ButtonPause", Game.Look ());
-		float z = Bike.position.z;
+		float z = Game.Bike.position.z;
 		Game.Run ("wait 1");
-		Assert.Equal (z, Bike.position.z);
+		Assert.Equal (z, Game.Bike.position.z);
 		Game.Run ("click Button Resume", "wait 1");
-		Assert.True (Bike.position.z > z + 20f);
+		Assert.True (Game.Bike.position.z > z + 20f);
 		Assert.DoesNotContain ("Button Resume", Game.Look ());
 		Assert.Contains ("ButtonPause", Game.Look ());
 
@@ -60,8 +38,8 @@ public class PauseTests
 		Assert.Equal (sound.DisabledColor, sound.NormalBackgroundColor);
 		Game.Run ("click Button Sound");
 		Assert.Equal (sound.HoverBackgroundColor, sound.NormalBackgroundColor);
-		Assert.True (Saved<bool> ("ktamthanh"));
-		Assert.False (Saved<bool> ("ktrunggg"));
+		Assert.True (Game.Saved<bool> ("ktamthanh"));
+		Assert.False (Game.Saved<bool> ("ktrunggg"));
 
 		Game.Run ("click Button Quit");
 		Assert.Contains ("YesQuit", Game.Look ());
@@ -74,8 +52,8 @@ public class PauseTests
 		Assert.Equal (1f, Time.timeScale);
 		Assert.False (Game.Logged ("Error:"));
 
-		Ride ();
-		Game.Run ("click ButtonPause", "click Button Retry");
+		Game.Ride ();
+		Game.Run ("wait 5", "click ButtonPause", "click Button Retry");
 		Assert.True (Game.Logged ("Level loaded: ShowR"));
 		Assert.Equal (1f, Time.timeScale);
 		Assert.False (Game.Logged ("Error:"));
@@ -85,8 +63,8 @@ public class PauseTests
 	[Fact]
 	public void EscapePausesThroughPauseScripsViewsWhereTheTouchButtonsResumeToggleAndQuitToMenu ()
 	{
-		Ride ();
-		Game.Run ("key escape", "wait 0.1");
+		Game.Ride ();
+		Game.Run ("wait 5", "key escape", "wait 0.1");
 		Assert.Equal (0f, Time.timeScale);
 		Assert.Contains ("gui label \"Resume\"", Game.Look ());
 		Game.Run ("touch 240 570", "wait 0.1");
@@ -97,10 +75,10 @@ public class PauseTests
 		Assert.DoesNotContain ("gui label \"Resume\"", Game.Look ());
 
 		Game.Run ("key escape", "wait 0.1", "touch 130 390", "wait 0.1", "touch 240 390", "wait 0.1");
-		Assert.False (Saved<bool> ("ktamthanh"));
-		Assert.False (Saved<bool> ("ktrunggg"));
+		Assert.False (Game.Saved<bool> ("ktamthanh"));
+		Assert.False (Game.Saved<bool> ("ktrunggg"));
 		Game.Run ("touch 130 390", "wait 0.1");
-		Assert.True (Saved<bool> ("ktamthanh"));
+		Assert.True (Game.Saved<bool> ("ktamthanh"));
 		int logged = Game.Log.Count;
 		Game.Run ("touch 350 390", "wait 0.1");
 		Assert.Equal (new[] { "Social: sign-in refused" }, Game.Log.GetRange (logged, Game.Log.Count - logged));
@@ -116,14 +94,15 @@ public class PauseTests
 		Game.Run ("touch 240 490", "wait 0.1", "touch 340 270", "wait 0.1");
 		Assert.True (Game.Logged ("Level loaded: Menu"));
 		Assert.Equal (1f, Time.timeScale);
-		Assert.Equal (0, Saved<int> ("diemcaooo"));
+		Assert.Equal (0, Game.Saved<int> ("diemcaooo"));
 		Assert.False (Game.Logged ("Error:"));
 	}
 
 	[Fact]
 	public void SaveMeCountsDownAndContinuesForGoldThenTheGameOverScreenScoresAndRunAgainSaves ()
 	{
-		Ride ();
+		Game.Ride ();
+		Game.Run ("wait 5");
 		int gold = MotoState.gold;
 		Fall ();
 		string look = Game.Look ();
@@ -134,19 +113,19 @@ public class PauseTests
 		Assert.Equal (gold - 100, MotoState.gold);
 		Assert.Equal (GameOverScrip.GAME_PLAY, GameOverScrip.state);
 		Assert.Equal (100f, Game.Find<BikeControler> ("Motorcycle").hp);
-		Assert.True (GameObject.Find ("Police").transform.position.z < Bike.position.z - 40f);
+		Assert.True (GameObject.Find ("Police").transform.position.z < Game.Bike.position.z - 40f);
 		Assert.Null (GameObject.Find ("ButtonSave"));
-		float z = Bike.position.z;
+		float z = Game.Bike.position.z;
 		Game.Run ("wait 2");
-		Assert.True (Bike.position.z > z + 10f);
+		Assert.True (Game.Bike.position.z > z + 10f);
 		Assert.Contains ("InGameGUI", Game.Look ());
 
 		// The price doubled: now short of gold.
 		gold = MotoState.gold;
 		Fall ();
-		Assert.Equal ("200", Text ("Cost"));
+		Assert.Equal ("200", Game.Text ("Cost"));
 		Game.Run ("click ButtonSave", "wait 0.5");
-		Assert.Equal ("You not enough gold", Text ("TextThongbao"));
+		Assert.Equal ("You not enough gold", Game.Text ("TextThongbao"));
 		Assert.Equal (new Vector3 (40f, 350f, 0f), Game.Find<dfSprite> ("Thongbao").RelativePosition);
 		Assert.Equal (gold, MotoState.gold);
 		Assert.False (Game.Logged ("Ad: interstitial shown"));
@@ -155,18 +134,18 @@ public class PauseTests
 
 		// (distance + 100 a coin + 100 a kill) x 50, comma grouped.
 		Game.Run ("wait 5");
-		int dist = int.Parse (Text ("NewDist").Replace (",", "").TrimEnd ('m'));
-		int total = (dist + int.Parse (Text ("NewCoin")) * 100 + int.Parse (Text ("NewKill")) * 100) * 50;
+		int dist = int.Parse (Game.Text ("NewDist").Replace (",", "").TrimEnd ('m'));
+		int total = (dist + int.Parse (Game.Text ("NewCoin")) * 100 + int.Parse (Game.Text ("NewKill")) * 100) * 50;
 		Assert.True (dist > 250);
-		Assert.Equal (total.ToString ("N0", CultureInfo.InvariantCulture), Text ("NewScore"));
-		Assert.Equal (Text ("NewScore"), Text ("NewHScore"));
+		Assert.Equal (total.ToString ("N0", CultureInfo.InvariantCulture), Game.Text ("NewScore"));
+		Assert.Equal (Game.Text ("NewScore"), Game.Text ("NewHScore"));
 		Assert.Equal (1, Game.Count ("Ad: interstitial shown"));
 
 		Game.Run ("click Button Run Again", "wait 0.5");
 		Assert.True (Game.Logged ("Level loaded: Loading"));
 		Assert.Equal (2, Game.Count ("Level loaded: gameplay"));
-		Assert.Equal (total, Saved<int> ("diemcaooo"));
-		Assert.Equal (dist, (int)Saved<float> ("khoangcach"));
+		Assert.Equal (total, Game.Saved<int> ("diemcaooo"));
+		Assert.Equal (dist, (int)Game.Saved<float> ("khoangcach"));
 		Assert.False (Game.Logged ("Error:"));
 		Game.Start ("loading111", Game.Data);
 		Game.Run ("wait 0.02");
@@ -179,7 +158,8 @@ public class PauseTests
 	[InlineData ("Button Rankk", "Error: Level 'Leaderboard' (-1) couldn't be loaded")]
 	public void TheGameOverButtonsLeaveTheRun (string button, string logged)
 	{
-		Ride ();
+		Game.Ride ();
+		Game.Run ("wait 5");
 		Fall ();
 		Game.Run ("wait 4.5", "click " + button);
 		Assert.True (Game.Logged (logged));

@@ -1,48 +1,26 @@
-using Player;
 using UnityEngine;
 using Xunit;
 
 [Collection ("game")]
 public class RideTests
 {
-	// The splash loads the saves (LoadInfo), then the game goes on to a run, the first run's
-	// tutorial done.
-	static void Ride (string data = null)
-	{
-		data = data ?? Game.NewData ();
-		Game.Save (data, "checkfirst", false);
-		Game.Start ("loading111", data);
-		Game.Run ("wait 0.02");
-		Host.Start (data, "gameplay");
-	}
-
-	static string Text (string name) { return Game.Find<dfLabel> (name).Text; }
-
-	static int Number (string name) { return int.Parse (Text (name).Replace (",", "")); }
+	static int Number (string name) { return int.Parse (Game.Text (name).Replace (",", "")); }
 
 	static float Fill () { return Game.Find<dfSprite> ("nitro").FillAmount; }
-
-	static Transform Bike { get { return GameObject.Find ("Motorcycle").transform; } }
-
-	static T Saved<T> (string key)
-	{
-		Application.persistentDataPath = Game.Data;
-		return ES2.Load<T> (key);
-	}
 
 	[Fact]
 	public void CountdownThenTheBikeRollsScoresSteersIntoTheWallAndAFallEndsTheRun ()
 	{
-		Ride ();
+		Game.Ride ();
 		Game.Run ("wait 0.5");
 		Assert.Contains ("gui texture 3 at", Game.Look ());
 		Game.Run ("wait 1");
 		Assert.Contains ("gui texture 2 at", Game.Look ());
 		Game.Run ("wait 0.6");
 		Assert.Contains ("gui texture 1 at", Game.Look ());
-		Vector3 cam = GameObject.Find ("Camera").transform.position - Bike.position;
+		Vector3 cam = GameObject.Find ("Camera").transform.position - Game.Bike.position;
 		Game.Run ("wait 0.5");
-		Vector3 moved = GameObject.Find ("Camera").transform.position - Bike.position;
+		Vector3 moved = GameObject.Find ("Camera").transform.position - Game.Bike.position;
 		Assert.True (Vector3.Distance (cam, moved) > 3f, "the camera circles the bike");
 		Assert.Equal (GameOverScrip.GAME_READY, GameOverScrip.state);
 
@@ -55,7 +33,7 @@ public class RideTests
 		Assert.True (Number ("Score") > score);
 
 		Game.Run ("tilt 0.5", "wait 2.5");
-		Assert.InRange (Bike.position.x, 82.6f, 83.5f);
+		Assert.InRange (Game.Bike.position.x, 82.6f, 83.5f);
 		Assert.NotNull (GameObject.Find ("SparkRight"));
 		float hp = Game.Find<BikeControler> ("Motorcycle").hp;
 		Assert.InRange (hp, 80f, 99f);
@@ -65,7 +43,7 @@ public class RideTests
 		GameObject.FindWithTag ("road").SetActive (false);
 		Game.Run ("tilt 0", "wait 1.5");
 		Assert.Equal (GameOverScrip.GAME_OVER, GameOverScrip.state);
-		Assert.Equal (1.64f, Bike.position.y, 3);
+		Assert.Equal (1.64f, Game.Bike.position.y, 3);
 		Game.Run ("wait 4");
 		Assert.NotNull (GameObject.Find ("GameOver"));
 		Assert.True (Game.Logged ("Ad: interstitial shown"));
@@ -75,7 +53,7 @@ public class RideTests
 	[Fact]
 	public void NitroBoostsTowardsSixtyWhileHeldDrainsTheGaugeAndARedPickupRefillsIt ()
 	{
-		Ride ();
+		Game.Ride (alone: true);
 		Game.Run ("wait 4", "down ButtonNitro", "wait 3");
 		Assert.InRange (Number ("met"), 80, 90);
 		Assert.InRange (Fill (), 0.55f, 0.65f);
@@ -94,14 +72,14 @@ public class RideTests
 	[Fact]
 	public void CoinsAddTenGoldEachAndFlyToTheCoinLabel ()
 	{
-		Ride ();
+		Game.Ride ();
 		int gold = MotoState.gold;
 		// The row of five coins on the centre lane from 150 m.
 		Game.Run ("wait 6.4");
 		Assert.Contains ("gui texture coin at", Game.Look ());
 		Assert.True (MotoState.gold > gold);
 		Game.Run ("wait 2");
-		Assert.Equal ("5", Text ("coinlabel"));
+		Assert.Equal ("5", Game.Text ("coinlabel"));
 		Assert.Equal (gold + 50, MotoState.gold);
 		Assert.False (Game.Logged ("Error:"));
 	}
@@ -111,16 +89,16 @@ public class RideTests
 	{
 		string data = Game.NewData ();
 		Game.Save (data, "tongkhien", 3);
-		Ride (data);
+		Game.Ride (data);
 		Game.Run ("wait 1");
-		Assert.Equal ("3", Text ("NumbShield"));
+		Assert.Equal ("3", Game.Text ("NumbShield"));
 		Game.Run ("click ImageShield");
-		Assert.Equal ("3", Text ("NumbShield"));
+		Assert.Equal ("3", Game.Text ("NumbShield"));
 		Game.Run ("wait 3", "click ImageShield");
-		Assert.Equal ("2", Text ("NumbShield"));
+		Assert.Equal ("2", Game.Text ("NumbShield"));
 		Assert.NotNull (GameObject.Find ("Shield"));
 		Game.Run ("click ImageShield", "wait 4.8");
-		Assert.Equal ("2", Text ("NumbShield"));
+		Assert.Equal ("2", Game.Text ("NumbShield"));
 		Assert.NotNull (GameObject.Find ("Shield"));
 		Game.Run ("wait 0.2");
 		Assert.Null (GameObject.Find ("Shield"));
@@ -130,12 +108,12 @@ public class RideTests
 	[Fact]
 	public void PastAThousandMetresThePopupSlidesInAndItsStepIsSaved ()
 	{
-		Ride ();
+		Game.Ride (alone: true);
 		Game.Run ("wait 33");
-		Assert.Equal ("", Text ("Thongbao"));
+		Assert.Equal ("", Game.Text ("Thongbao"));
 		Game.Run ("wait 2");
-		Assert.Equal ("Run 1000 m", Text ("Thongbao"));
-		Assert.Equal (1, Saved<int> ("ttkhoangc"));
+		Assert.Equal ("Run 1000 m", Game.Text ("Thongbao"));
+		Assert.Equal (1, Game.Saved<int> ("ttkhoangc"));
 		Game.Run ("wait 1");
 		Assert.Equal (0f, Game.Find<dfSprite> ("Popup").RelativePosition.x);
 		Game.Run ("wait 3");
@@ -148,28 +126,28 @@ public class RideTests
 	{
 		Game.Start ("gameplay");
 		Game.Run ("wait 4.1");
-		Assert.Equal ("Touch the left button to speed", Text ("guide"));
+		Assert.Equal ("Touch the left button to speed", Game.Text ("guide"));
 		Game.Run ("wait 2");
 		Assert.Equal (0f, Time.timeScale);
 		Game.Run ("down ButtonNitro", "up ButtonNitro");
-		Assert.Equal ("", Text ("guide"));
+		Assert.Equal ("", Game.Text ("guide"));
 		Game.Run ("wait 2.1");
-		Assert.Equal ("Tilt the phone to move to the 2 sides", Text ("guide"));
+		Assert.Equal ("Tilt the phone to move to the 2 sides", Game.Text ("guide"));
 		Assert.Equal (new Vector3 (119f, 50f, 0f), Game.Find<dfSprite> ("nghieng").RelativePosition);
 		Game.Run ("wait 7");
-		Assert.Equal ("Touch the right button to attack", Text ("guide"));
+		Assert.Equal ("Touch the right button to attack", Game.Text ("guide"));
 		Game.Run ("wait 1");
 		Assert.Equal (0f, Time.timeScale);
 		Game.Run ("down ButtonGun");
-		Assert.StartsWith ("Good job!", Text ("guide"));
+		Assert.StartsWith ("Good job!", Game.Text ("guide"));
 		Assert.False (Game.Logged ("Level loaded: Loading"));
 		Game.Run ("wait 2.1");
-		Assert.False (Saved<bool> ("checkfirst"));
+		Assert.False (Game.Saved<bool> ("checkfirst"));
 		Assert.True (Game.Logged ("Level loaded: Loading"));
 		Game.Run ("wait 0.5");
 		Assert.Equal (2, Game.Count ("Level loaded: gameplay"));
 		Game.Run ("wait 5.5");
-		Assert.Equal ("", Text ("guide"));
+		Assert.Equal ("", Game.Text ("guide"));
 		Assert.Equal (1f, Time.timeScale);
 		Assert.False (Game.Logged ("Error:"));
 	}
@@ -181,11 +159,11 @@ public class RideTests
 		Game.Save (data, "statexexe", 3);
 		Game.Save (data, "caivknong", 3);
 		Game.Save (data, "caivklanh", 2);
-		Ride (data);
+		Game.Ride (data);
 		Game.Run ("wait 5");
 		// Bike 3 runs at 34, shown times 1.5.
 		Assert.InRange (Number ("met"), 49, 51);
-		Assert.Equal ("x7", Text ("soluong"));
+		Assert.Equal ("x7", Game.Text ("soluong"));
 		Assert.NotNull (GameObject.Find ("sung3"));
 		Assert.Null (GameObject.Find ("sung1"));
 		Vukhi models = Game.Find<Vukhi> ("nhanvat");

@@ -12,22 +12,8 @@ public class ShopTests
 		Game.Run ("wait 0.02");
 	}
 
-	// Every slot has a Muavang, Muatien and Equip: these are clicked under their slot, "cold2/Muavang".
-	static void Click (string path)
-	{
-		Assert.True (Control (path).Click ());
-		Game.Run ("wait 0.02");
-	}
-
-	static dfControl Control (string path)
-	{
-		string[] p = path.Split ('/');
-		return GameObject.Find (p [0]).transform.Find (p [1]).GetComponent<dfControl> ();
-	}
-
-	static string Equip (string slot) { return ((dfSprite)Control (slot + "/Equip")).SpriteName; }
-
-	static string Text (string label) { return Game.Find<dfLabel> (label).Text; }
+	// Every slot has a Muavang, Muatien and Equip: the sprite of the one under that slot.
+	static string Equip (string slot) { return Game.Find<dfSprite> (slot + "/Equip").SpriteName; }
 
 	static bool Shown (string name) { return GameObject.Find (name) != null; }
 
@@ -55,8 +41,8 @@ public class ShopTests
 	{
 		Open ();
 		Game.Run ("click Show2");
-		Assert.Equal ("Legendary King Axe", Text ("Tenvp"));
-		Assert.Equal ("2,000", Text ("GiavangShow"));
+		Assert.Equal ("Legendary King Axe", Game.Text ("Tenvp"));
+		Assert.Equal ("2,000", Game.Text ("GiavangShow"));
 		Assert.True (Shown ("BigAxe") && Shown ("Setlanh"));
 		Assert.Equal (7, Game.Find<dfSprite> ("nen").ZOrder);
 		Game.Run ("click Close");
@@ -69,9 +55,8 @@ public class ShopTests
 	public void MuavangWithTooLittleGoldShowsTheNotice ()
 	{
 		Open ();
-		Click ("cold2/Muavang");
-		Game.Run ("wait 0.5");
-		Assert.Equal ("You not enough gold", Text ("TextThongbao"));
+		Game.Run ("click cold2/Muavang", "wait 0.5");
+		Assert.Equal ("You not enough gold", Game.Text ("TextThongbao"));
 		Assert.Equal (new Vector3 (90, 350, 0), Game.Find<dfSprite> ("Thongbao").RelativePosition);
 		Assert.Equal (200, MotoState.gold);
 		Assert.False (MotoState.buyColdWeapon [1]);
@@ -82,13 +67,13 @@ public class ShopTests
 	public void MuavangBuysAndEquipsTheAxe ()
 	{
 		Open (5000);
-		Assert.Equal ("5,000", Text ("Sovang"));
-		Click ("cold2/Muavang");
+		Assert.Equal ("5,000", Game.Text ("Sovang"));
+		Game.Run ("click cold2/Muavang");
 		Assert.Equal (3000, MotoState.gold);
-		Assert.Equal ("3,000", Text ("Sovang"));
+		Assert.Equal ("3,000", Game.Text ("Sovang"));
 		Assert.True (MotoState.buyColdWeapon [1]);
 		Assert.Equal (2, MotoState.state_coldWeapon);
-		Assert.False (Control ("cold2/Muavang").gameObject.activeSelf);
+		Assert.False (Shown ("cold2/Muavang"));
 		Assert.Equal ("nut_equip_press", Equip ("cold2"));
 		Assert.Equal ("nut_equip", Equip ("cold1"));
 		Assert.Equal ("nut_equip", Equip ("cold4"));
@@ -107,7 +92,7 @@ public class ShopTests
 		Assert.Equal ("nut_equip_press", Game.Find<dfSprite> ("EquipShow").SpriteName);
 		Assert.Equal ("nut_equip_press", Equip ("hot2"));
 		Assert.Equal ("nut_equip", Equip ("hot1"));
-		Assert.False (Control ("hot2/Muavang").gameObject.activeSelf);
+		Assert.False (Shown ("hot2/Muavang"));
 		NoErrors ();
 	}
 
@@ -118,7 +103,7 @@ public class ShopTests
 		MotoState.buyColdWeapon [2] = true;
 		Game.Run ("wait 0.02");
 		Assert.Equal ("nut_equip", Equip ("cold3"));
-		Click ("cold3/Equip");
+		Game.Run ("click cold3/Equip");
 		Assert.Equal (3, MotoState.state_coldWeapon);
 		Assert.Equal ("nut_equip_press", Equip ("cold3"));
 		Assert.Equal ("nut_equip", Equip ("cold1"));
@@ -130,11 +115,11 @@ public class ShopTests
 	{
 		Open (500);
 		Game.Run ("click BuyShieldGold");
-		Assert.Equal ("x 3", Text ("Soluongkhien"));
+		Assert.Equal ("x 3", Game.Text ("Soluongkhien"));
 		Assert.Equal (100, MotoState.gold);
 		Game.Run ("click BuyShieldGold");
-		Assert.Equal ("x 3", Text ("Soluongkhien"));
-		Assert.Equal ("You not enough gold", Text ("TextThongbao"));
+		Assert.Equal ("x 3", Game.Text ("Soluongkhien"));
+		Assert.Equal ("You not enough gold", Game.Text ("TextThongbao"));
 		NoErrors ();
 	}
 
@@ -148,7 +133,7 @@ public class ShopTests
 		string look = Game.Look ();
 		Assert.Contains ("BuyNitroGold [dfButton] text=\"\" disabled", look);
 		Assert.Contains ("BuyBloodGold [dfButton] text=\"\" disabled", look);
-		Assert.Equal ("nut_equip_press", ((dfSprite)Control ("Item1/Equipped")).SpriteName);
+		Assert.Equal ("nut_equip_press", Game.Find<dfSprite> ("Item1/Equipped").SpriteName);
 		NoErrors ();
 	}
 
@@ -171,8 +156,7 @@ public class ShopTests
 	public void GoSavesAndGoesThroughLoadingToGameplay ()
 	{
 		Open (5000);
-		Click ("cold2/Muavang");
-		Game.Run ("click Bt_go");
+		Game.Run ("click cold2/Muavang", "click Bt_go");
 		Assert.True (Game.Logged ("Level loaded: Loading"));
 		Assert.Equal ("gameplay", MotoState.NameScreen);
 		NoErrors ();

@@ -183,6 +183,7 @@ namespace Player
 		{
 			GameObject go = Build.Obj ("Motorcycle", (Transform)null, 72f, 1.64f, 0f);
 			go.tag = "moto";
+			Build.Add<MeshRenderer> (go);
 			Build.Add<Rigidbody> (go).constraints = RigidbodyConstraints.FreezeRotation;
 			// From the road top (y 0) to 2 above it.
 			Build.Box (go, new Vector3 (0f, -0.64f, 0f), new Vector3 (1f, 2f, 2.4f));

@@ -1,6 +1,6 @@
 // Stand-in for the DF-GUI plugin, which is not in the repository: the controls keep the state the
 // scripts read and write (position, size, text, sprite, fill, colors), and the host drives their
-// events through Click, MouseDown, MouseUp and Touch. Nothing is drawn.
+// events through Click, MouseDown and MouseUp. Nothing is drawn.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -37,11 +37,6 @@ public class dfControl : MonoBehaviour
 	public bool MouseUp()
 	{
 		return Signal("OnMouseUp", new dfMouseEventArgs(this));
-	}
-
-	public bool Touch()
-	{
-		return Signal("OnMultiTouch", new dfTouchEventArgs(this));
 	}
 
 	// Calls the handler on every script of this GameObject, then of each parent up to the root.

@@ -23,8 +23,6 @@ namespace UnityEngine
 
 		public static float deltaTime { get { return inFixed ? fixedDeltaTime : frameDelta; } }
 
-		public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
-
 		internal static void BeginFrame (float real)
 		{
 			frameCount++;
@@ -43,7 +41,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11 }
+	public enum RuntimePlatform { WindowsEditor = 7, Android = 11 }
 
 	public static class Application
 	{
@@ -57,8 +55,6 @@ namespace UnityEngine
 		public static int levelCount { get { return Engine.SceneCount; } }
 
 		public static void LoadLevel (string name) { Engine.RequestLoad (name, null); }
-
-		public static void LoadLevel (int index) { Engine.RequestLoad (Engine.SceneName (index), null); }
 
 		public static AsyncOperation LoadLevelAsync (string name)
 		{
@@ -91,8 +87,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log (object message) { Engine.Print (message == null ? "Null" : message.ToString ()); }
-
-		public static void LogWarning (object message) { Engine.Print ("Warning: " + message); }
 
 		public static void LogError (object message) { Engine.Print ("Error: " + message); }
 
@@ -129,33 +123,15 @@ namespace UnityEngine
 			string v = Get (key);
 			return v == null ? defaultValue : int.Parse (v, CultureInfo.InvariantCulture);
 		}
-
-		public static void SetFloat (string key, float value) { Set (key, value.ToString ("R", CultureInfo.InvariantCulture)); }
-
-		public static float GetFloat (string key, float defaultValue = 0f)
-		{
-			string v = Get (key);
-			return v == null ? defaultValue : float.Parse (v, CultureInfo.InvariantCulture);
-		}
-
-		public static void SetString (string key, string value) { Set (key, value); }
-
-		public static string GetString (string key, string defaultValue = "") { return Get (key) ?? defaultValue; }
-
-		public static bool HasKey (string key) { return File.Exists (FileOf (key)); }
-
-		public static void Save () { }
 	}
 
-	public enum KeyCode { None = 0, Backspace = 8, Return = 13, Escape = 27, Space = 32, Menu = 319 }
+	public enum KeyCode { Escape = 27 }
 
-	public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
+	public enum TouchPhase { Began = 0 }
 
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position;
-		public Vector2 deltaPosition;
 		public TouchPhase phase;
 		public int tapCount;
 	}
@@ -169,6 +145,9 @@ namespace UnityEngine
 		public static Vector3 acceleration;
 		static Dictionary<string, float> axes = new Dictionary<string, float> ();
 
+		/// <summary>Host: sets an axis, such as "Horizontal", until set again.</summary>
+		public static void SetAxis (string name, float value) { axes [name] = value; }
+
 		/// <summary>Host: the key is released in the coming frame.</summary>
 		public static void PressKey (KeyCode key) { keysUp.Add (key); }
 
@@ -179,9 +158,6 @@ namespace UnityEngine
 			mousePosition = new Vector3 (x, y, 0f);
 			mouseUp = true;
 		}
-
-		/// <summary>Host: sets an axis, such as "Horizontal", until set again.</summary>
-		public static void SetAxis (string name, float value) { axes [name] = value; }
 
 		internal static void EndFrame ()
 		{
@@ -200,21 +176,11 @@ namespace UnityEngine
 
 		public static bool GetKeyUp (KeyCode key) { return keysUp.Contains (key); }
 
-		public static bool GetKeyDown (KeyCode key) { return keysUp.Contains (key); }
-
-		public static bool GetKey (KeyCode key) { return keysUp.Contains (key); }
-
 		public static bool GetMouseButtonUp (int button) { return button == 0 && mouseUp; }
-
-		public static bool GetMouseButtonDown (int button) { return button == 0 && mouseUp; }
-
-		public static bool GetMouseButton (int button) { return button == 0 && mouseUp; }
 
 		public static int touchCount { get { return touchList.Count; } }
 
 		public static Touch GetTouch (int index) { return touchList [index]; }
-
-		public static Touch[] touches { get { return touchList.ToArray (); } }
 
 		public static float GetAxis (string axisName)
 		{
@@ -252,16 +218,10 @@ namespace UnityEngine
 
 	// ---- immediate-mode GUI: records what is drawn this frame ----
 
-	public enum TextAnchor { UpperLeft = 0, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-
-	public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }
-
-	public enum ScaleMode { StretchToFill = 0, ScaleAndCrop = 1, ScaleToFit = 2 }
+	public enum TextAnchor { MiddleCenter = 4 }
 
 	public class Font : Object
 	{
-		public Font () { }
-
 		public Font (string name) { this.name = name; }
 	}
 
@@ -289,14 +249,6 @@ namespace UnityEngine
 		public int left, right, top, bottom;
 
 		public RectOffset () { }
-
-		public RectOffset (int left, int right, int top, int bottom)
-		{
-			this.left = left;
-			this.right = right;
-			this.top = top;
-			this.bottom = bottom;
-		}
 	}
 
 	[Serializable]
@@ -310,29 +262,15 @@ namespace UnityEngine
 	public class GUIStyle
 	{
 		public GUIStyleState normal = new GUIStyleState ();
-		public GUIStyleState hover = new GUIStyleState ();
-		public GUIStyleState active = new GUIStyleState ();
 		public RectOffset padding = new RectOffset ();
-		public RectOffset margin = new RectOffset ();
 		public Font font;
 		public int fontSize;
-		public FontStyle fontStyle;
 		public TextAnchor alignment;
-		public bool wordWrap;
 
 		public GUIStyle () { }
-
-		public GUIStyle (GUIStyle other)
-		{
-			normal = other.normal;
-			padding = other.padding;
-			font = other.font;
-			fontSize = other.fontSize;
-			alignment = other.alignment;
-		}
 	}
 
-	public enum EventType { MouseDown = 0, MouseUp = 1, MouseMove = 2, MouseDrag = 3, KeyDown = 4, KeyUp = 5, Repaint = 7, Layout = 8 }
+	public enum EventType { MouseDown = 0, MouseUp = 1, MouseDrag = 3, Repaint = 7 }
 
 	public class Event
 	{
@@ -398,8 +336,6 @@ namespace UnityEngine
 			drawn.Add ("texture " + NameOf (image) + " " + Where (position) + (color.a < 1f ? string.Format (CultureInfo.InvariantCulture, " alpha {0:0.00}", color.a) : ""));
 		}
 
-		public static void DrawTexture (Rect position, Texture image, ScaleMode scaleMode) { DrawTexture (position, image); }
-
 		/// <summary>True when this frame's touch falls inside the button.</summary>
 		public static bool Button (Rect position, string text)
 		{
@@ -409,15 +345,6 @@ namespace UnityEngine
 			Vector2 p = Input.GetTouch (0).position;
 			return OnScreen (position).Contains (new Vector2 (p.x, Screen.height - p.y));
 		}
-
-		public static bool Button (Rect position, string text, GUIStyle style) { return Button (position, text); }
-
-		public static bool Button (Rect position, Texture image)
-		{
-			return Button (position, NameOf (image));
-		}
-
-		public static bool Button (Rect position, Texture image, GUIStyle style) { return Button (position, image); }
 	}
 
 	public static class GUIUtility
@@ -435,8 +362,6 @@ namespace UnityEngine
 	{
 		public float length = 1f;
 
-		public AudioClip () { }
-
 		public AudioClip (string name) { this.name = name; }
 	}
 
@@ -444,10 +369,7 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float pitch = 1f;
-		public float volume = 1f;
 		public bool loop;
-		public bool mute;
-		public bool playOnAwake = true;
 		bool playing;
 		float startedAt;
 		/// <summary>Clips started on this source, in order.</summary>
@@ -464,14 +386,12 @@ namespace UnityEngine
 
 		public void PlayOneShot (AudioClip c) { played.Add (c == null ? "(none)" : c.name); }
 
-		public void PlayOneShot (AudioClip c, float volumeScale) { PlayOneShot (c); }
-
 		public void Pause () { playing = false; }
 
 		public void Stop () { playing = false; }
 	}
 
-	public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+	public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 
 	public class Animation : Behaviour
 	{
@@ -496,11 +416,7 @@ namespace UnityEngine
 			}
 		}
 
-		public bool IsPlaying (string name) { return current == name && isPlaying; }
-
 		public string clip { get { return current; } }
-
-		public bool Play () { return Play (current ?? "default"); }
 
 		public bool Play (string animation)
 		{
@@ -513,39 +429,18 @@ namespace UnityEngine
 
 		public void CrossFade (string animation) { Play (animation); }
 
-		public void CrossFade (string animation, float fadeLength) { Play (animation); }
-
 		public void Stop () { current = null; }
-
-		public void Stop (string name)
-		{
-			if (current == name)
-				current = null;
-		}
 	}
 
 	public class Camera : Behaviour
 	{
 		public float depth;
-		public float fieldOfView = 60f;
-		public Color backgroundColor = Color.black;
-
-		public static Camera main {
-			get {
-				foreach (GameObject go in Engine.SceneObjects ())
-					if (go.tag == "MainCamera" && go.activeInHierarchy && go.camera != null)
-						return go.camera;
-				return null;
-			}
-		}
 	}
 
 	public class Material : Object
 	{
 		public Color color = Color.white;
 		public Texture mainTexture;
-
-		public Material () { }
 
 		public Material (string name) { this.name = name; }
 
@@ -559,7 +454,6 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		Material shared;
 		bool instanced;
 
@@ -619,24 +513,19 @@ namespace UnityEngine
 	public struct Particle
 	{
 		public Vector3 position;
-		public Vector3 velocity;
 		public float energy;
-		public float startEnergy;
 		public float size;
 		public Color color;
 	}
 
 	public class ParticleEmitter : Component
 	{
-		public bool emit = true;
 		Particle[] list = new Particle[0];
 
 		public Particle[] particles {
 			get { return (Particle[])list.Clone (); }
 			set { list = value == null ? new Particle[0] : (Particle[])value.Clone (); }
 		}
-
-		public int particleCount { get { return list.Length; } }
 	}
 }
 

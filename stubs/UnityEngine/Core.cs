@@ -35,8 +35,6 @@ namespace UnityEngine
 
 		public override string ToString () { return name + " (" + GetType ().FullName + ")"; }
 
-		public static Object Instantiate (Object original) { return Copy (original, false, Vector3.zero, Quaternion.identity); }
-
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) { return Copy (original, true, position, rotation); }
 
 		static Object Copy (Object original, bool place, Vector3 position, Quaternion rotation)
@@ -68,17 +66,6 @@ namespace UnityEngine
 			Engine.ScheduleDestroy (obj, t);
 		}
 
-		public static void DestroyImmediate (Object obj) { if (!IsNull (obj)) Engine.DestroyNow (obj); }
-
-		public static void DontDestroyOnLoad (Object target)
-		{
-			GameObject go = target as GameObject;
-			if (target is Component)
-				go = ((Component)target).gameObject;
-			if (go != null)
-				go.transform.root.gameObject.keepOnLoad = true;
-		}
-
 		public static Object FindObjectOfType (Type type)
 		{
 			Object[] all = FindObjectsOfType (type);
@@ -101,32 +88,23 @@ namespace UnityEngine
 		}
 	}
 
-	public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }
+	public enum SendMessageOptions { RequireReceiver = 0 }
 
-	public enum Space { World = 0, Self = 1 }
+	public enum Space { Self = 1 }
 
 	public sealed class GameObject : Object
 	{
 		internal List<Component> components = new List<Component> ();
 		internal bool activeSelfFlag = true;
 		internal bool inScene;
-		internal bool keepOnLoad;
 		string tagName = "Untagged";
 		public int layer;
-
-		public GameObject () : this ("New Game Object") { }
 
 		public GameObject (string name)
 		{
 			this.name = name;
 			AddComponentInternal (typeof(Transform));
 			Engine.Register (this);
-		}
-
-		public GameObject (string name, params Type[] types) : this (name)
-		{
-			foreach (Type t in types)
-				AddComponent (t);
 		}
 
 		public Transform transform { get { return (Transform)components [0]; } }
@@ -147,9 +125,6 @@ namespace UnityEngine
 				return p == null || p.gameObject.activeInHierarchy;
 			}
 		}
-
-		// Unity 4 still has the old flag; it reads and sets the object itself.
-		public bool active { get { return activeInHierarchy; } set { SetActive (value); } }
 
 		public void SetActive (bool value)
 		{
@@ -221,8 +196,6 @@ namespace UnityEngine
 
 		public T AddComponent<T> () where T : Component { return (T)AddComponent (typeof(T)); }
 
-		public Component AddComponent (string className) { return AddComponent (Engine.FindType (className)); }
-
 		public Component GetComponent (Type type)
 		{
 			foreach (Component c in components)
@@ -275,29 +248,7 @@ namespace UnityEngine
 
 		public T GetComponentInChildren<T> () where T : Component { return (T)GetComponentInChildren (typeof(T)); }
 
-		public T[] GetComponentsInChildren<T> () where T : Component { return GetComponentsInChildren<T> (false); }
-
-		public T[] GetComponentsInChildren<T> (bool includeInactive) where T : Component
-		{
-			List<T> found = new List<T> ();
-			CollectChildren (found, includeInactive);
-			return found.ToArray ();
-		}
-
-		void CollectChildren<T> (List<T> found, bool includeInactive) where T : Component
-		{
-			if (!includeInactive && !activeInHierarchy)
-				return;
-			found.AddRange (GetComponents<T> ());
-			foreach (Transform child in transform)
-				child.gameObject.CollectChildren (found, includeInactive);
-		}
-
-		public void SendMessage (string methodName) { SendMessage (methodName, null, SendMessageOptions.RequireReceiver); }
-
 		public void SendMessage (string methodName, object value) { SendMessage (methodName, value, SendMessageOptions.RequireReceiver); }
-
-		public void SendMessage (string methodName, SendMessageOptions options) { SendMessage (methodName, null, options); }
 
 		public void SendMessage (string methodName, object value, SendMessageOptions options)
 		{
@@ -308,13 +259,6 @@ namespace UnityEngine
 						received |= Engine.Send ((MonoBehaviour)c, methodName, value, true);
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError ("SendMessage " + methodName + " has no receiver!");
-		}
-
-		public void BroadcastMessage (string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			SendMessage (methodName, value, SendMessageOptions.DontRequireReceiver);
-			foreach (Transform child in transform)
-				child.gameObject.BroadcastMessage (methodName, value, SendMessageOptions.DontRequireReceiver);
 		}
 
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody> (); } }
@@ -339,31 +283,9 @@ namespace UnityEngine
 
 		public string tag { get { return owner.tag; } set { owner.tag = value; } }
 
-		public bool CompareTag (string t) { return owner.CompareTag (t); }
-
-		public Component GetComponent (Type type) { return owner.GetComponent (type); }
-
 		public T GetComponent<T> () where T : Component { return owner.GetComponent<T> (); }
 
-		public Component GetComponent (string type) { return owner.GetComponent (type); }
-
-		public T[] GetComponents<T> () where T : Component { return owner.GetComponents<T> (); }
-
-		public Component[] GetComponents (Type type) { return owner.GetComponents (type); }
-
-		public Component GetComponentInChildren (Type type) { return owner.GetComponentInChildren (type); }
-
 		public T GetComponentInChildren<T> () where T : Component { return owner.GetComponentInChildren<T> (); }
-
-		public T[] GetComponentsInChildren<T> () where T : Component { return owner.GetComponentsInChildren<T> (); }
-
-		public T[] GetComponentsInChildren<T> (bool includeInactive) where T : Component { return owner.GetComponentsInChildren<T> (includeInactive); }
-
-		public void SendMessage (string methodName) { owner.SendMessage (methodName); }
-
-		public void SendMessage (string methodName, object value) { owner.SendMessage (methodName, value); }
-
-		public void SendMessage (string methodName, object value, SendMessageOptions options) { owner.SendMessage (methodName, value, options); }
 
 		public Rigidbody rigidbody { get { return owner.rigidbody; } }
 		public Collider collider { get { return owner.collider; } }
@@ -397,32 +319,9 @@ namespace UnityEngine
 		internal bool awoken;
 		internal bool started;
 
-		public bool useGUILayout = true;
-
 		public static void print (object message) { Debug.Log (message); }
 
 		public Coroutine StartCoroutine (IEnumerator routine) { return Engine.StartCoroutine (this, routine); }
-
-		public Coroutine StartCoroutine (string methodName) { return StartCoroutine (methodName, null); }
-
-		public Coroutine StartCoroutine (string methodName, object value)
-		{
-			System.Reflection.MethodInfo m = Engine.FindMethod (GetType (), methodName, value == null ? 0 : 1);
-			IEnumerator routine = (IEnumerator)m.Invoke (this, value == null ? null : new object[] { value });
-			return StartCoroutine (routine);
-		}
-
-		public void StopCoroutine (string methodName) { Engine.StopCoroutines (this, methodName); }
-
-		public void StopAllCoroutines () { Engine.StopCoroutines (this, null); }
-
-		public void Invoke (string methodName, float time) { Engine.Invoke (this, methodName, time, -1f); }
-
-		public void InvokeRepeating (string methodName, float time, float repeatRate) { Engine.Invoke (this, methodName, time, repeatRate); }
-
-		public void CancelInvoke () { Engine.CancelInvoke (this, null); }
-
-		public void CancelInvoke (string methodName) { Engine.CancelInvoke (this, methodName); }
 	}
 
 	public class Transform : Component, IEnumerable
@@ -457,8 +356,6 @@ namespace UnityEngine
 				Engine.ActiveChanged (gameObject, now);
 		}
 
-		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-
 		public int childCount { get { return children.Count; } }
 
 		public Transform GetChild (int index) { return children [index]; }
@@ -480,23 +377,7 @@ namespace UnityEngine
 			return t;
 		}
 
-		public Transform FindChild (string name) { return Find (name); }
-
 		public IEnumerator GetEnumerator () { return new List<Transform> (children).GetEnumerator (); }
-
-		public bool IsChildOf (Transform p)
-		{
-			for (Transform t = this; t != null; t = t.parentTransform)
-				if (t == p)
-					return true;
-			return false;
-		}
-
-		public void DetachChildren ()
-		{
-			foreach (Transform c in new List<Transform> (children))
-				c.parent = null;
-		}
 
 		Matrix4x4 LocalMatrix { get { return Matrix4x4.TRS (localPosition, localRotation, localScale); } }
 
@@ -531,19 +412,11 @@ namespace UnityEngine
 
 		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation (value); } }
 
-		public Vector3 right { get { return rotation * Vector3.right; } }
-
-		public Vector3 up { get { return rotation * Vector3.up; } }
-
 		public Vector3 TransformPoint (Vector3 p) { return localToWorldMatrix.MultiplyPoint3x4 (p); }
 
 		public Vector3 InverseTransformPoint (Vector3 p) { return worldToLocalMatrix.MultiplyPoint3x4 (p); }
 
 		public Vector3 TransformDirection (Vector3 d) { return rotation * d; }
-
-		public Vector3 InverseTransformDirection (Vector3 d) { return Quaternion.Inverse (rotation) * d; }
-
-		public void Translate (Vector3 translation) { Translate (translation, Space.Self); }
 
 		public void Translate (Vector3 translation, Space relativeTo)
 		{
@@ -551,8 +424,6 @@ namespace UnityEngine
 		}
 
 		public void Translate (float x, float y, float z) { Translate (new Vector3 (x, y, z), Space.Self); }
-
-		public void Translate (float x, float y, float z, Space relativeTo) { Translate (new Vector3 (x, y, z), relativeTo); }
 
 		public void Rotate (Vector3 eulerAngles) { Rotate (eulerAngles, Space.Self); }
 
@@ -566,23 +437,6 @@ namespace UnityEngine
 		}
 
 		public void Rotate (float x, float y, float z) { Rotate (new Vector3 (x, y, z), Space.Self); }
-
-		public void Rotate (float x, float y, float z, Space relativeTo) { Rotate (new Vector3 (x, y, z), relativeTo); }
-
-		public void Rotate (Vector3 axis, float angle) { Rotate (axis, angle, Space.Self); }
-
-		public void Rotate (Vector3 axis, float angle, Space relativeTo)
-		{
-			Quaternion q = Quaternion.AngleAxis (angle, relativeTo == Space.Self ? TransformDirection (axis) : axis);
-			rotation = q * rotation;
-		}
-
-		public void RotateAround (Vector3 point, Vector3 axis, float angle)
-		{
-			Quaternion q = Quaternion.AngleAxis (angle, axis);
-			position = point + q * (position - point);
-			rotation = q * rotation;
-		}
 
 		public void LookAt (Transform target) { LookAt (target.position, Vector3.up); }
 
@@ -607,9 +461,6 @@ namespace UnityEngine
 	[AttributeUsage (AttributeTargets.Field)]
 	public sealed class SerializeField : Attribute { }
 
-	[AttributeUsage (AttributeTargets.Field)]
-	public sealed class HideInInspector : Attribute { }
-
 	public class YieldInstruction { }
 
 	public sealed class Coroutine : YieldInstruction
@@ -629,9 +480,5 @@ namespace UnityEngine
 		internal bool finished;
 
 		public bool isDone { get { return finished; } }
-
-		public float progress { get { return finished ? 1f : 0f; } }
-
-		public bool allowSceneActivation = true;
 	}
 }

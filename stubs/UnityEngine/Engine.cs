@@ -17,7 +17,6 @@ namespace UnityEngine
 		static List<string> order = new List<string> ();
 		static List<Routine> routines = new List<Routine> ();
 		static List<Pending> destroys = new List<Pending> ();
-		static List<Invocation> invokes = new List<Invocation> ();
 		static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo> ();
 		static string pendingLevel;
 		static AsyncOperation pendingOperation;
@@ -50,8 +49,6 @@ namespace UnityEngine
 
 		internal static int SceneCount { get { return order.Count; } }
 
-		internal static string SceneName (int index) { return index >= 0 && index < order.Count ? order [index] : null; }
-
 		/// <summary>Empties the scene and the clock; the game's own static fields are the caller's.</summary>
 		public static void Reset ()
 		{
@@ -60,7 +57,6 @@ namespace UnityEngine
 			scene.Clear ();
 			routines.Clear ();
 			destroys.Clear ();
-			invokes.Clear ();
 			Log.Clear ();
 			pendingLevel = null;
 			pendingOperation = null;
@@ -101,7 +97,6 @@ namespace UnityEngine
 			Pointer ();
 			foreach (MonoBehaviour mb in Running ())
 				Send (mb, "Update", null, false);
-			RunInvokes ();
 			RunRoutines ();
 			foreach (MonoBehaviour mb in Running ())
 				Send (mb, "LateUpdate", null, false);
@@ -170,7 +165,7 @@ namespace UnityEngine
 			pendingLevel = null;
 			pendingOperation = null;
 			foreach (GameObject go in scene.ToArray ())
-				if (go.transform.parent == null && !go.keepOnLoad && !go.destroyed)
+				if (go.transform.parent == null && !go.destroyed)
 					DestroyNow (go);
 			Application.loadedLevelName = name;
 			Application.loadedLevel = SceneIndex (name);
@@ -391,17 +386,7 @@ namespace UnityEngine
 			}
 		}
 
-		internal static Type FindType (string name)
-		{
-			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies ()) {
-				Type t = a.GetType (name) ?? a.GetType ("UnityEngine." + name);
-				if (t != null)
-					return t;
-			}
-			return null;
-		}
-
-		// ---- coroutines and invokes ----
+		// ---- coroutines ----
 
 		class Routine
 		{
@@ -486,42 +471,6 @@ namespace UnityEngine
 			routines.RemoveAll (r => r.owner == (object)owner && (method == null || r.method.Contains ("<" + method + ">")));
 		}
 
-		class Invocation
-		{
-			public MonoBehaviour owner;
-			public string method;
-			public float time;
-			public float repeat;
-		}
-
-		internal static void Invoke (MonoBehaviour owner, string method, float delay, float repeat)
-		{
-			invokes.Add (new Invocation { owner = owner, method = method, time = Time.time + delay, repeat = repeat });
-		}
-
-		internal static void CancelInvoke (MonoBehaviour owner, string method)
-		{
-			invokes.RemoveAll (i => i.owner == (object)owner && (method == null || i.method == method));
-		}
-
-		static void RunInvokes ()
-		{
-			foreach (Invocation i in invokes.ToArray ()) {
-				if (i.owner.destroyed) {
-					invokes.Remove (i);
-					continue;
-				}
-				if (Time.time < i.time - 0.00001f)
-					continue;
-				if (i.repeat >= 0f)
-					i.time += Mathf.Max (i.repeat, 0.00001f);
-				else
-					invokes.Remove (i);
-				if (i.owner.gameObject.activeInHierarchy)
-					Send (i.owner, i.method, null, false);
-			}
-		}
-
 		class Pending
 		{
 			public Object target;
@@ -570,7 +519,7 @@ namespace UnityEngine
 						continue;
 					if (t == typeof(Transform) && f.FieldType != typeof(Vector3) && f.FieldType != typeof(Quaternion))
 						continue;
-					if (t == typeof(MonoBehaviour) && f.Name != "useGUILayout")
+					if (t == typeof(MonoBehaviour))
 						continue;
 					if (!engine && !f.IsPublic && f.GetCustomAttributes (typeof(SerializeField), true).Length == 0)
 						continue;

@@ -16,7 +16,7 @@ namespace UnityEngine
 		FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126
 	}
 
-	public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
+	public enum ForceMode { Force = 0, Impulse = 1, Acceleration = 5 }
 
 	public struct Bounds
 	{
@@ -97,14 +97,6 @@ namespace UnityEngine
 			}
 		}
 
-		public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-
-		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
-
-		public void MovePosition (Vector3 p) { transform.position = p; }
-
-		public void AddForce (Vector3 force) { AddForce (force, ForceMode.Force); }
-
 		public void AddForce (Vector3 force, ForceMode mode)
 		{
 			if (isKinematic)
@@ -125,8 +117,6 @@ namespace UnityEngine
 			}
 		}
 
-		public void AddExplosionForce (float force, Vector3 position, float radius) { AddExplosionForce (force, position, radius, 0f); }
-
 		/// <summary>Pushes away from the centre, weaker with distance, and lifts by upwardsModifier.</summary>
 		public void AddExplosionForce (float force, Vector3 position, float radius, float upwardsModifier)
 		{
@@ -143,7 +133,6 @@ namespace UnityEngine
 	public struct ContactPoint
 	{
 		public Vector3 point;
-		public Vector3 normal;
 		public Collider thisCollider;
 		public Collider otherCollider;
 	}
@@ -156,21 +145,6 @@ namespace UnityEngine
 
 		public GameObject gameObject { get { return collider.gameObject; } }
 		public Transform transform { get { return collider.transform; } }
-		public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
-	}
-
-	public struct Ray
-	{
-		public Vector3 origin;
-		public Vector3 direction;
-
-		public Ray (Vector3 origin, Vector3 direction)
-		{
-			this.origin = origin;
-			this.direction = direction.normalized;
-		}
-
-		public Vector3 GetPoint (float distance) { return origin + direction * distance; }
 	}
 
 	public struct RaycastHit
@@ -179,9 +153,6 @@ namespace UnityEngine
 		public Vector3 point;
 		public Vector3 normal;
 		public float distance;
-
-		public Transform transform { get { return collider == null ? null : collider.transform; } }
-		public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
 	}
 
 	public static class Physics
@@ -423,22 +394,6 @@ namespace UnityEngine
 			if (body != null && body.gameObject != self.gameObject)
 				Engine.SendToAll (body.gameObject, message, arg);
 		}
-
-		public static bool Raycast (Vector3 origin, Vector3 direction)
-		{
-			RaycastHit hit;
-			return Raycast (origin, direction, out hit, Mathf.Infinity);
-		}
-
-		public static bool Raycast (Vector3 origin, Vector3 direction, float distance)
-		{
-			RaycastHit hit;
-			return Raycast (origin, direction, out hit, distance);
-		}
-
-		public static bool Raycast (Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { return Raycast (origin, direction, out hitInfo, Mathf.Infinity); }
-
-		public static bool Raycast (Ray ray, out RaycastHit hitInfo, float distance) { return Raycast (ray.origin, ray.direction, out hitInfo, distance); }
 
 		/// <summary>The nearest box the ray enters within the distance; a ray starting inside a box
 		/// does not hit it.</summary>

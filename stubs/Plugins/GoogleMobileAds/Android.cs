@@ -50,13 +50,6 @@ namespace GoogleMobileAds.Android
 			IsShowing = false;
 			Debug.Log("Ad: banner hidden");
 		}
-
-		public void DestroyBannerView()
-		{
-			if (IsShowing)
-				BannersShowing--;
-			IsShowing = false;
-		}
 	}
 
 	public class AndroidInterstitialClient : IGoogleMobileAdsInterstitialClient
@@ -96,11 +89,6 @@ namespace GoogleMobileAds.Android
 			InterstitialsShown++;
 			Debug.Log("Ad: interstitial shown");
 			listener.FireAdOpened();
-		}
-
-		public void DestroyInterstitial()
-		{
-			loaded = false;
 		}
 	}
 }

@@ -9,14 +9,11 @@ namespace GoogleMobileAds.Api
 	public enum AdPosition
 	{
 		Top,
-		Bottom,
 	}
 
 	public enum Gender
 	{
-		Unknown,
-		Male,
-		Female,
+		Male = 1,
 	}
 
 	public class AdSize
@@ -67,7 +64,6 @@ namespace GoogleMobileAds.Api
 		public void LoadAd(AdRequest request) { client.LoadAd(request); }
 		public void Show() { client.ShowBannerView(); }
 		public void Hide() { client.HideBannerView(); }
-		public void Destroy() { client.DestroyBannerView(); }
 
 		void IAdListener.FireAdLoaded() { }
 		void IAdListener.FireAdOpened() { }
@@ -86,7 +82,6 @@ namespace GoogleMobileAds.Api
 		public void LoadAd(AdRequest request) { client.LoadAd(request); }
 		public bool IsLoaded() { return client.IsLoaded(); }
 		public void Show() { client.ShowInterstitial(); }
-		public void Destroy() { client.DestroyInterstitial(); }
 
 		void IAdListener.FireAdLoaded() { }
 		void IAdListener.FireAdOpened() { }

@@ -16,7 +16,6 @@ namespace GoogleMobileAds.Common
 		void LoadAd(AdRequest request);
 		void ShowBannerView();
 		void HideBannerView();
-		void DestroyBannerView();
 	}
 
 	public interface IGoogleMobileAdsInterstitialClient
@@ -25,6 +24,5 @@ namespace GoogleMobileAds.Common
 		void LoadAd(AdRequest request);
 		bool IsLoaded();
 		void ShowInterstitial();
-		void DestroyInterstitial();
 	}
 }
