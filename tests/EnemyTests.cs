@@ -154,4 +154,75 @@ public class EnemyTests
 		Assert.Null (GameObject.Find ("Boss"));
 		Assert.False (Game.Logged ("Error:"));
 	}
+
+	[Fact]
+	public void MeleeHurtsByTheWeaponOrFourByHandAndAGunPickupAddsALoad ()
+	{
+		string data = Game.NewData ();
+		Game.Save (data, "caivklanh", 3);
+		Game.Ride (data);
+		// The bullets spent, the third bat (15 a swing, six swings) fells a biker's 10 hp at once.
+		Game.Run ("wait 4.5");
+		for (int i = 0; i < 5; i++)
+			Game.Run ("down ButtonGun", "wait 0.4");
+		Assert.Equal ("x6", Game.Text ("soluong"));
+		int hits = Coins.hit;
+		Beside (2f, 0.5f);
+		Game.Run ("down ButtonGun", "wait 0.6");
+		Assert.Equal (hits + 1, Coins.hit);
+		// The swings spent, bare hands: kicks of 4 take three to fell the next one.
+		for (int i = 0; i < 5; i++)
+			Game.Run ("down ButtonGun", "wait 0.4");
+		Game.Run ("wait 0.4");
+		Assert.Null (GameObject.Find ("hienthi"));
+		MotorEnemyScrip biker = Beside (2f, 0.5f);
+		for (int i = 0; i < 3; i++) {
+			Assert.Equal (hits + 1, Coins.hit);
+			biker.transform.position = Game.Bike.position + new Vector3 (2f, 0f, 0.5f);
+			Game.Run ("down ButtonGun", "wait 0.7");
+		}
+		Assert.Equal (hits + 2, Coins.hit);
+		// Through the gun pickup at 394.5 (MapControl's first, right lane): a load of 5, the gun back.
+		Game.Run ("wait 1.7");
+		Put (GameObject.Find ("sung(Clone)").transform.position.x, Game.Bike.position.z);
+		Game.Run ("wait 0.6");
+		Put (72f, Game.Bike.position.z);
+		Game.Run ("wait 0.1");
+		Assert.Equal ("x5", Game.Text ("soluong"));
+		Assert.Equal ("13798200-bullet-icon", Game.Find<dfSprite> ("hinhanh").SpriteName);
+		Assert.Null (GameObject.Find ("sung(Clone)"));
+		Assert.False (Game.Logged ("Error:"));
+	}
+
+	[Fact]
+	public void TrafficPassedReappearsAheadAndABikerAlongsideSoundsTheWarning ()
+	{
+		Game.Ride (null, true);
+		// All three of Quanlyxeco's children on, its biker held beside the bike: the warning
+		// sounds after 0.3 s, and stops when it drops back.
+		Game.Run ("wait 4");
+		Put (72f, 280f);
+		Game.Run ("wait 0.1");
+		Put (72f, 330f);
+		Game.Run ("wait 0.1");
+		AudioSource warning = Game.Find<AudioSource> ("Quanlyxeco");
+		MotorEnemyScrip biker = Beside (2f, 0.5f);
+		Game.Run ("wait 0.2");
+		Assert.False (warning.isPlaying);
+		Game.Run ("wait 0.2");
+		Assert.True (warning.isPlaying);
+		biker.transform.position -= new Vector3 (0f, 0f, 300f);
+		Game.Run ("wait 0.1");
+		Assert.False (warning.isPlaying);
+		// Once all are passed, each goes 300 ahead of the bike from where it first stood.
+		Put (72f, 480f);
+		Game.Run ("wait 0.1");
+		Transform taxi = GameObject.Find ("Quanlyxeco").transform.Find ("Taxi");
+		Assert.InRange (taxi.position.z, 1079f, 1082f);
+		Assert.False (Game.Logged ("Failed to call"));
+		Put (72f, 1000f);
+		Game.Run ("wait 0.1");
+		Assert.Contains ("model Taxi at (", Game.Look ());
+		Assert.False (Game.Logged ("Error:"));
+	}
 }
