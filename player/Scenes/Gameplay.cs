@@ -178,15 +178,22 @@ namespace Player
 			GameplayPause ();
 		}
 
+		// A bike with its rider, kept upright, at y 1.64: its box runs from the road top (y 0) to 2
+		// above it. The scripts on it bring their AudioSource.
+		static GameObject RiderBody (string name, string tag, float x, float z)
+		{
+			GameObject go = Build.Obj (name, (Transform)null, x, 1.64f, z);
+			go.tag = tag;
+			Build.Add<MeshRenderer> (go);
+			Build.Add<Rigidbody> (go).constraints = RigidbodyConstraints.FreezeRotation;
+			Build.Box (go, new Vector3 (0f, -0.64f, 0f), new Vector3 (1f, 2f, 2.4f));
+			return go;
+		}
+
 		// One bike: body, rider and weapon models, wheels, points, effects, attack zone, sounds.
 		static BikeControler RideBike (int index)
 		{
-			GameObject go = Build.Obj ("Motorcycle", (Transform)null, 72f, 1.64f, 0f);
-			go.tag = "moto";
-			Build.Add<MeshRenderer> (go);
-			Build.Add<Rigidbody> (go).constraints = RigidbodyConstraints.FreezeRotation;
-			// From the road top (y 0) to 2 above it.
-			Build.Box (go, new Vector3 (0f, -0.64f, 0f), new Vector3 (1f, 2f, 2.4f));
+			GameObject go = RiderBody ("Motorcycle", "moto", 72f, 0f);
 			BikeControler bike = Build.Add<BikeControler> (go);
 			bike.speed_run = rideSpeeds [index];
 

@@ -45,12 +45,7 @@ namespace Player
 			biker.SetActive (false);
 
 			// The police rider starts behind the bike, on the right.
-			GameObject police = Build.Obj ("Police", (Transform)null, 75f, 1.64f, -10f);
-			police.tag = "police";
-			Build.Add<MeshRenderer> (police);
-			Build.Add<Rigidbody> (police).constraints = RigidbodyConstraints.FreezeRotation;
-			Build.Box (police, new Vector3 (0f, -0.64f, 0f), new Vector3 (1f, 2f, 2.4f));
-			Build.Add<AudioSource> (police);
+			GameObject police = RiderBody ("Police", "police", 75f, -10f);
 			PoliceScrip cop = Build.Add<PoliceScrip> (police);
 			cop.WN = Build.Obj ("WN", police, 0f, -1.2f, 1f).transform;
 			cop.WB = Build.Obj ("WB", police, 0f, -1.2f, -1f).transform;
@@ -115,12 +110,7 @@ namespace Player
 		// warning sign and its attack zone (tag phamvidichtancong) beside it.
 		static GameObject EnemyBiker (string name, GameObject fire, GameObject spark)
 		{
-			GameObject go = Build.Obj (name);
-			go.tag = "motorAI";
-			Build.Add<MeshRenderer> (go);
-			Build.Add<Rigidbody> (go).constraints = RigidbodyConstraints.FreezeRotation;
-			Build.Box (go, new Vector3 (0f, -0.64f, 0f), new Vector3 (1f, 2f, 2.4f));
-			Build.Add<AudioSource> (go);
+			GameObject go = RiderBody (name, "motorAI", 0f, 0f);
 			MotorEnemyScrip ai = Build.Add<MotorEnemyScrip> (go);
 			ai.wheelN = Build.Obj ("wheelN", go, 0f, -1.2f, 1f).transform;
 			ai.wheelB = Build.Obj ("wheelB", go, 0f, -1.2f, -1f).transform;
