@@ -67,18 +67,10 @@ namespace Player
 			click.ingameGUI = rideInGame;
 		}
 
-		// An immediate-mode button: rect on the 480x800 virtual screen, y from the top.
+		// A button of PauseScrip's views.
 		static void PauseButton (string name, string action, string text, Rect rect, GameObject parent, SoundClick sound)
 		{
-			MyCustomButtonVer5 b = Build.Obj (name, parent).AddComponent<MyCustomButtonVer5> ();
-			b.nameButton = action;
-			b.textView = text;
-			b.rect = rect;
-			b.normalTexture = Build.Tex (name + "_normal");
-			b.rollOverTexture = Build.Tex (name + "_over");
-			b.font = new Font ("font");
-			b.soundclick = sound;
-			b.pausescrip = ridePauseScrip;
+			Build.CustomButton (name, action, text, rect, parent, sound).pausescrip = ridePauseScrip;
 		}
 	}
 }

@@ -102,15 +102,8 @@ namespace Player
 
 		static void QuitButton (string name, string text, Rect rect, GameObject parent, BackScrip back, SoundClick sound, dfSprite nen)
 		{
-			MyCustomButtonVer5 b = Build.Obj (name, parent).AddComponent<MyCustomButtonVer5> ();
-			b.nameButton = name;
-			b.textView = text;
-			b.rect = rect;
-			b.normalTexture = Build.Tex (name + "_normal");
-			b.rollOverTexture = Build.Tex (name + "_over");
-			b.font = parent.GetComponent<QuitView> ().myFont;
+			MyCustomButtonVer5 b = Build.CustomButton (name, name, text, rect, parent, sound);
 			b.backscrip = back;
-			b.soundclick = sound;
 			b.nendfsprite = nen;
 		}
 	}
