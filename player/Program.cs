@@ -19,6 +19,8 @@ namespace Player
 			}
 			Host.Logged += Console.WriteLine;
 			Host.Start (data, scene);
+			// Unity shows the scene's first frame before it takes any input.
+			UnityEngine.Engine.Frame ();
 			string line;
 			while ((line = Console.ReadLine ()) != null) {
 				if (!Host.Execute (line))

@@ -25,7 +25,7 @@ namespace Player
 			ParticleEmitter sparkle = Build.Add<ParticleEmitter> (Build.Obj ("Sparkle"));
 			sparkle.particles = new Particle[] { ShowParticle (-4f, 1f, 2f), ShowParticle (4f, 1f, 2f), ShowParticle (0f, 5f, 2f) };
 			Build.Add<ParticleConvergence> (sparkle.gameObject);
-			GameObject fireworks = Build.Prefab (Build.Obj ("phaohoa", (Transform)null, 0f, 1f, 2f));
+			GameObject fireworks = Build.Prefab (Build.Add<MeshRenderer> (Build.Obj ("phaohoa", (Transform)null, 0f, 1f, 2f)).gameObject);
 
 			// The shop panel: BackScrip and BuyIAB hide it while the top-up panel shows. The arrow,
 			// go, back and achievement buttons reach one ShopControl; Muavang has its own, on the
