@@ -182,9 +182,8 @@ namespace Player
 		// above it. The scripts on it bring their AudioSource.
 		static GameObject RiderBody (string name, string tag, float x, float z)
 		{
-			GameObject go = Build.Obj (name, (Transform)null, x, 1.64f, z);
+			GameObject go = Build.Model (name, null, x, 1.64f, z);
 			go.tag = tag;
-			Build.Add<MeshRenderer> (go);
 			Build.Add<Rigidbody> (go).constraints = RigidbodyConstraints.FreezeRotation;
 			Build.Box (go, new Vector3 (0f, -0.64f, 0f), new Vector3 (1f, 2f, 2.4f));
 			return go;
@@ -280,8 +279,8 @@ namespace Player
 		// A placeholder model with its own material, z ahead of its parent.
 		static GameObject RideModel (string name, GameObject parent, float z)
 		{
-			GameObject go = Build.Obj (name, parent, 0f, 0f, z);
-			Build.Add<MeshRenderer> (go).sharedMaterial = new Material (name);
+			GameObject go = Build.Model (name, parent, 0f, 0f, z);
+			go.renderer.sharedMaterial = new Material (name);
 			return go;
 		}
 
@@ -296,10 +295,9 @@ namespace Player
 		// A pickup: a trigger box with its tag, tall enough to reach a bike on the road below it.
 		static GameObject RidePickup (string name, string tag, GameObject parent, Vector3 at, float height)
 		{
-			GameObject item = Build.Obj (name, parent, at.x, at.y, at.z);
+			GameObject item = Build.Model (name, parent, at.x, at.y, at.z);
 			item.tag = tag;
 			Build.Box (item, Vector3.zero, new Vector3 (2.5f, height, 2.5f), true);
-			Build.Add<MeshRenderer> (item);
 			if (tag == "coin")
 				Build.Add<CoinControl> (item);
 			else if (tag == "sung" || tag == "gay")
@@ -330,8 +328,7 @@ namespace Player
 			for (int i = 0; i < 5; i++)
 				RidePickup ("coin", "coin", map.map1, new Vector3 (72f, 1.64f, 150f + 10f * i), 1.5f);
 			RidePickup ("nitrodo", "nitrodo", map.map1, new Vector3 (72f, 6f, 500f), 10f);
-			map.bg = Build.Obj ("bg");
-			Build.Add<MeshRenderer> (map.bg);
+			map.bg = Build.Model ("bg");
 			map.bg_rung = new Material ("bg_rung");
 			map.bg_thanhpho = new Material ("bg_thanhpho");
 			map.bg_samac = new Material ("bg_samac");

@@ -92,8 +92,7 @@ namespace Player
 		// A placeholder part with a renderer, on or off.
 		static GameObject EnemyPart (string name, GameObject parent, float x, float y, float z, bool on)
 		{
-			GameObject part = Build.Obj (name, parent, x, y, z);
-			Build.Add<MeshRenderer> (part);
+			GameObject part = Build.Model (name, parent, x, y, z);
 			part.SetActive (on);
 			return part;
 		}
@@ -138,9 +137,8 @@ namespace Player
 		// above its pivot, which sits below the road.
 		static GameObject EnemyCar (string name, float lift, Vector3 size, float left, float right, GameObject fire, GameObject spark)
 		{
-			GameObject go = Build.Obj (name);
+			GameObject go = Build.Model (name);
 			go.tag = "enemy";
-			Build.Add<MeshRenderer> (go);
 			Build.Add<Rigidbody> (go);
 			Build.Box (go, new Vector3 (0f, lift, 0f), size);
 			TaxiScrip car = Build.Add<TaxiScrip> (go);
@@ -173,9 +171,8 @@ namespace Player
 		// The container (TankScrip, tag enemy): a long, tall body that drops onto the road.
 		static GameObject EnemyContainer (GameObject fire, GameObject spark)
 		{
-			GameObject go = Build.Obj ("Container");
+			GameObject go = Build.Model ("Container");
 			go.tag = "enemy";
-			Build.Add<MeshRenderer> (go);
 			Build.Add<Rigidbody> (go);
 			Build.Box (go, Vector3.zero, new Vector3 (2.6f, 3f, 8f));
 			TankScrip tank = Build.Add<TankScrip> (go);
@@ -200,9 +197,8 @@ namespace Player
 			Build.Add<Rigidbody> (go).constraints = RigidbodyConstraints.FreezeRotation;
 			Build.Box (go, new Vector3 (0f, 0.8f, 0f), new Vector3 (4f, 3f, 3.6f), true);
 			Build.Add<TestBarrier> (go);
-			GameObject xoa = Build.Obj ("Xoa", go);
+			GameObject xoa = Build.Model ("Xoa", go);
 			xoa.tag = "barrier";
-			Build.Add<MeshRenderer> (xoa);
 			Build.Box (xoa, new Vector3 (0f, 0.8f, 0f), new Vector3 (3f, 1.2f, 0.6f));
 			Build.Add<Xoa> (xoa);
 			return go;
@@ -211,9 +207,8 @@ namespace Player
 		// A dapmat obstacle: a trigger on the road that costs the bike 30 hp.
 		static GameObject EnemyDapmat ()
 		{
-			GameObject go = Build.Obj ("Dapmat");
+			GameObject go = Build.Model ("Dapmat");
 			go.tag = "dapmat";
-			Build.Add<MeshRenderer> (go);
 			Build.Box (go, Vector3.zero, new Vector3 (2f, 2f, 1f), true);
 			return go;
 		}

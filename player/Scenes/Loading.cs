@@ -12,7 +12,7 @@ namespace Player
 			dfPanel tip = Build.Control<dfPanel> ("TipPanel", ui, 20, 600);
 			Build.Label ("Tip", tip.gameObject);
 			// An item turning while the next level loads (QuayVatPham).
-			Build.Add<MeshRenderer> (Build.Obj ("VatPham")).gameObject.AddComponent<QuayVatPham> ().y = 90;
+			Build.Add<QuayVatPham> (Build.Model ("VatPham")).y = 90;
 			Build.Sprite ("LoadingIcon", ui, "loading").gameObject.AddComponent<global::Loading> ().tipObject = tip.gameObject;
 		}
 	}

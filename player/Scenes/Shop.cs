@@ -23,20 +23,20 @@ namespace Player
 			Build.Control<dfButton> ("Tab_hot", tabs.gameObject, 120, 0);
 			Build.Control<dfButton> ("Tab_item", tabs.gameObject, 240, 0);
 			GameObject models = Build.Obj ("Models");
-			show.axe = ShopModel ("Axe", models);
-			show.gay = ShopModel ("Stick", models);
-			show.kiem = ShopModel ("Sword", models);
-			show.bua = ShopModel ("Hammer", models);
-			show.sung1 = ShopModel ("Gun1", models);
-			show.sung2 = ShopModel ("Gun2", models);
-			show.sung3 = ShopModel ("Gun3", models);
-			show.sung4 = ShopModel ("Gun4", models);
-			show.set = ShopModel ("Set", models);
+			show.axe = Build.Model ("Axe", models);
+			show.gay = Build.Model ("Stick", models);
+			show.kiem = Build.Model ("Sword", models);
+			show.bua = Build.Model ("Hammer", models);
+			show.sung1 = Build.Model ("Gun1", models);
+			show.sung2 = Build.Model ("Gun2", models);
+			show.sung3 = Build.Model ("Gun3", models);
+			show.sung4 = Build.Model ("Gun4", models);
+			show.set = Build.Model ("Set", models);
 
 			// The preview panel (hidden by BackScrip at start) and the models it shows.
 			dfPanel preview = Build.Control<dfPanel> ("Preview", ui, 40, 150);
-			GameObject setlanh = ShopHidden (ShopModel ("Setlanh", null));
-			GameObject setnong = ShopHidden (ShopModel ("Setnong", null));
+			GameObject setlanh = ShopHidden (Build.Model ("Setlanh"));
+			GameObject setnong = ShopHidden (Build.Model ("Setnong"));
 			dfPanel view = Build.Control<dfPanel> ("View", preview.gameObject);
 			SelectItemShop viewSlot = Build.Add<SelectItemShop> (view.gameObject);
 			dfPanel buy = Build.Control<dfPanel> ("Mua", view.gameObject, 0, 300);
@@ -60,7 +60,7 @@ namespace Player
 			for (int i = 1; i <= 8; i++) {
 				GameObject slot = Build.Control<dfPanel> (i <= 4 ? "cold" + i : "hot" + (i - 4), i <= 4 ? cold : hot, 0, 70 * ((i - 1) % 4)).gameObject;
 				SelectItemShop s = Build.Add<SelectItemShop> (slot);
-				GameObject model = ShopHidden (ShopModel (big [i - 1], null));
+				GameObject model = ShopHidden (Build.Model (big [i - 1]));
 				ShopPreview (Build.Control<dfButton> ("Show" + i, slot), model, preview, buy, equipShow, setlanh, setnong);
 				s.btBuy1 = ShopButton ("Muavang", slot, 200);
 				ShopButton ("Muatien", slot, 300);
@@ -90,14 +90,6 @@ namespace Player
 			Build.Label ("TextThongbao", notice.gameObject);
 			Build.Obj ("Back").AddComponent<BackScrip> ();
 			Build.Obj ("ShopCt").AddComponent<ShopCt> ();
-		}
-
-		// A placeholder model: a bare MeshRenderer, so that `look` lists it while it shows.
-		static GameObject ShopModel (string name, GameObject parent)
-		{
-			GameObject go = Build.Obj (name, parent);
-			Build.Add<MeshRenderer> (go);
-			return go;
 		}
 
 		static GameObject ShopHidden (GameObject go)

@@ -18,14 +18,14 @@ namespace Player
 			GameObject[] motos = new GameObject[6];
 			for (int i = 0; i < 6; i++) {
 				Build.Add<MotoShopControl> (motos [i] = Build.Obj ("moto" + (i + 1)));
-				Build.Add<MeshRenderer> (Build.Obj ("wheel", motos [i], 0f, 0f, 1f)).gameObject.AddComponent<WheelControl> ();
+				Build.Add<WheelControl> (Build.Model ("wheel", motos [i], 0f, 0f, 1f));
 			}
 			// Sparkles drawn in to the showcase (ParticleConvergence finds "Convergence").
 			Build.Obj ("Convergence", (Transform)null, 0f, 1f, 2f);
 			ParticleEmitter sparkle = Build.Add<ParticleEmitter> (Build.Obj ("Sparkle"));
 			sparkle.particles = new Particle[] { ShowParticle (-4f, 1f, 2f), ShowParticle (4f, 1f, 2f), ShowParticle (0f, 5f, 2f) };
 			Build.Add<ParticleConvergence> (sparkle.gameObject);
-			GameObject fireworks = Build.Prefab (Build.Add<MeshRenderer> (Build.Obj ("phaohoa", (Transform)null, 0f, 1f, 2f)).gameObject);
+			GameObject fireworks = Build.Prefab (Build.Model ("phaohoa", null, 0f, 1f, 2f));
 
 			// The shop panel: BackScrip and BuyIAB hide it while the top-up panel shows. The arrow,
 			// go, back and achievement buttons reach one ShopControl; Muavang has its own, on the
