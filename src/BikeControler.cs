@@ -1905,7 +1905,7 @@ public class BikeControler : MonoBehaviour
 				check_xeno = true;
 				// Số giây chuẩn bị
 
-				checklonvong = true;
+				checklonvong = false;
 				thoigiantruot = 2;
 				lucnguoinga = 4;
 				time_checklon = 0.25f;

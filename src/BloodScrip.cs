@@ -59,9 +59,10 @@ public class BloodScrip : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Restarts the fade-in from the current alpha if called mid-effect.
+	/// Restarts the fade-in from the current alpha, and the hold in full, if called mid-effect.
 	/// </summary>
 	public void SetBlood(){		
 		startBlood = 1;
+		timeBlood = 0.0f;
 	}
 }

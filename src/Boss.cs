@@ -71,6 +71,7 @@ public class Boss : MonoBehaviour {
 		CallEnemy.isBoss = true;
 		police.SetActive(false);
 		nitro.SetActive(false);
+		laser.SetActive(false);
 		// Kinematic is switched off while clearing velocity and repositioning, then back on so
 		// physics does not move it.
 		if (rid)
@@ -109,6 +110,7 @@ public class Boss : MonoBehaviour {
 		
 				Instantiate(explosion, tr.position, tr.rotation);
 				flagExplision = true;
+				thoiGianChemDKM = 0f;
 			}
 			
 			thoiGianChemDKM += Time.deltaTime;

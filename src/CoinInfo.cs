@@ -55,6 +55,12 @@ public class CoinInfo : MonoBehaviour {
 			}
 		}
 		lbCoin.Text = coin.ToString();					
+		// A kill grows the badge and count in over 0.2 s; they go again 1.5 s after it.
+		countTime += Time.deltaTime;
+		if (hit > 0 && countTime < 1.5f)
+			scale = Mathf.Min (scale + Time.deltaTime * 5, 1);
+		else
+			scale = 0;
 		for (int i=0;i<listCoin.Count;i++){
 			listCoin[i].Update(Time.deltaTime);
 			if (listCoin[i].GetState()==2){

@@ -59,9 +59,9 @@ public class CoinLabelScrip : MonoBehaviour {
 		vangCongLabelFind.RelativePosition=toado;
 		vangCongLabelFind.Text = "+"+coinAdd;
 		vangCongLabelFind.Opacity=0;
-		// Builds on the currently shown count, so a gain arriving mid-animation skips the rest of
-		// the earlier one.
-		coinSum = coin+coinAdd;
+		// A gain arriving mid-animation adds to the total still being counted up to, so none of
+		// the earlier one is lost.
+		coinSum = (add ? coinSum : coin)+coinAdd;
 		this.coinAdd = coinAdd;
 		add=true;
 		MotoState.gold = (int)coinSum;

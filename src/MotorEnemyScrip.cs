@@ -108,7 +108,7 @@ public class MotorEnemyScrip: MonoBehaviour
 						// toward z = 90 degrees while timeDead counts down from 1 second.
 						rid.constraints = RigidbodyConstraints.FreezeAll;
 						rid.constraints = RigidbodyConstraints.None;
-						Quaternion rotationNow = Quaternion.Euler(tr.rotation.x, -60, 90f);
+						Quaternion rotationNow = Quaternion.Euler(tr.eulerAngles.x, -60, 90f);
 						tr.rotation = Quaternion.Slerp(tr.rotation, rotationNow, Time.deltaTime * 5);
 						rid.constraints = RigidbodyConstraints.FreezeRotation;
 						collider.enabled = false;
@@ -209,7 +209,7 @@ public class MotorEnemyScrip: MonoBehaviour
 								// The extra -1 each physics step keeps pulling the bike down onto
 								// the road.
 								rid.velocity = new Vector3(move_speed, rid.velocity.y - 1f, speed + bonusSpeed);
-								Quaternion rotationNow = Quaternion.Euler(tr.rotation.x, 0, 0);
+								Quaternion rotationNow = Quaternion.Euler(tr.eulerAngles.x, 0, 0);
 								tr.rotation = Quaternion.Slerp(tr.rotation, rotationNow, Time.deltaTime * 5);
 						}
 						// Né tránh chướng ngại vật
@@ -220,7 +220,7 @@ public class MotorEnemyScrip: MonoBehaviour
 						else 
 						{
 								rid.velocity = new Vector3(move_speed, rid.velocity.y - 1f, speed + bonusSpeed);
-								Quaternion rotationNow = Quaternion.Euler(tr.rotation.x, 0, 0);
+								Quaternion rotationNow = Quaternion.Euler(tr.eulerAngles.x, 0, 0);
 								tr.rotation = Quaternion.Slerp(tr.rotation, rotationNow, Time.deltaTime * 5);
 						}
 
@@ -246,13 +246,13 @@ public class MotorEnemyScrip: MonoBehaviour
 		/// </summary>
 		void Right()
 		{
-				Quaternion rotationNow = Quaternion.Euler(tr.rotation.x, sloping_y, sloping_z * -1);
+				Quaternion rotationNow = Quaternion.Euler(tr.eulerAngles.x, sloping_y, sloping_z * -1);
 				tr.rotation = Quaternion.Slerp(tr.rotation, rotationNow, Time.deltaTime * 5);
 				rid.velocity = new Vector3(velocity_x, rid.velocity.y, speed + bonusSpeed);
 		}
 		void Left()
 		{
-				Quaternion rotationNow = Quaternion.Euler(tr.rotation.x, sloping_y * -1, sloping_z);
+				Quaternion rotationNow = Quaternion.Euler(tr.eulerAngles.x, sloping_y * -1, sloping_z);
 				tr.rotation = Quaternion.Slerp(tr.rotation, rotationNow, Time.deltaTime * 5);
 				rid.velocity = new Vector3(velocity_x * -1, rid.velocity.y, speed + bonusSpeed);
 		}
@@ -331,7 +331,7 @@ public class MotorEnemyScrip: MonoBehaviour
 								return true;
 						}
 				}
-				else if (Physics.Raycast(body.position, Vector3.left, out hit, distance))
+				if (Physics.Raycast(body.position, Vector3.left, out hit, distance))
 				{
 						if (hit.collider.tag == name)
 						{
@@ -359,7 +359,7 @@ public class MotorEnemyScrip: MonoBehaviour
 								return true;
 						}
 				}
-				else if (Physics.Raycast(head.position, Vector3.left, out hit, distance))
+				if (Physics.Raycast(head.position, Vector3.left, out hit, distance))
 				{
 						if (hit.collider.tag == name)
 						{
@@ -370,8 +370,8 @@ public class MotorEnemyScrip: MonoBehaviour
 				}
 				else
 				{
-						// Only a fully clear view resets the before/after samples used by
-						// EvadeTaxiCross.
+						// A clear left side with no target on the right resets the before/after
+						// samples used by EvadeTaxiCross.
 						x_after = 0;
 						x_before = 0;
 						return false;
@@ -384,13 +384,13 @@ public class MotorEnemyScrip: MonoBehaviour
 		void Think()
 		{
 				move = true;
-				isSaw = View(4, "moto");
 				// Steer away from the side of the road the obstacle is on; if the player is also
 				// beside the bike, go the other way.
 				if (enemy_position.x < BikeControler.race_center)
 						left = false;
 				else
 						left = true;
+				isSaw = View(4, "moto");
 				if (isSaw)
 				{
 						if (left)

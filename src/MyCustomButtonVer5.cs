@@ -70,12 +70,13 @@ public class MyCustomButtonVer5 : MonoBehaviour {
 
 	void Update()
 	{
-		// Runs on every frame that has any touch down, and only the first touch is hit-tested.
+		// Runs on every frame that has any touch down, and only the first touch is hit-tested, in
+		// the frame it touches down, so a finger held on a button acts once.
 		if (Input.touchCount > 0) {
 			texture = normalTexture;
 			guiStyle.padding.top = (int)padding.width;
 			guiStyle.normal.background = texture;
-			if (OverlapTester.pointInRectangle (rect, Input.GetTouch (0).position, 800)) {
+			if (Input.GetTouch (0).phase == TouchPhase.Began && OverlapTester.pointInRectangle (rect, Input.GetTouch (0).position, 800)) {
 				switch (nameButton) {
 				case "NOQUIT":
 					backscrip.hideQuitMenu ();

@@ -89,7 +89,7 @@ public class PoliceScrip : MonoBehaviour
 		if(isDead)
 		{
 			Quaternion rot;
-			rot=Quaternion.Euler(tr.rotation.x,-60,90);
+			rot=Quaternion.Euler(tr.eulerAngles.x,-60,90);
 			tr.rotation= Quaternion.Slerp(tr.rotation,rot,Time.deltaTime * 5);
 			timeDead+=Time.deltaTime;
 				if(timeDead>=3)
@@ -266,6 +266,7 @@ public class PoliceScrip : MonoBehaviour
 							nhanvat.animation.CrossFade("danhgayphai");
 						}
 						state=5;
+						time=0;
 					}
 				}
 				if(state==4)
@@ -289,6 +290,7 @@ public class PoliceScrip : MonoBehaviour
 					if(tr.position.z-5 > moto.transform.position.z)
 					{
 						state=6;
+						time=0;
 					}
 					// Strikes only after 5 s of contact, with the bike grounded, within 5 in z and
 					// within 3 in x; the arm used depends on which side the bike is on.
@@ -315,6 +317,7 @@ public class PoliceScrip : MonoBehaviour
 							nhanvat.animation.CrossFade("danhgayphai");
 						}
 						state=5;
+						time=0;
 					}
 					}
 					}
@@ -369,7 +372,7 @@ public class PoliceScrip : MonoBehaviour
 	{
 		rid.constraints=RigidbodyConstraints.FreezeRotation;
 		Quaternion rot;
-		rot=Quaternion.Euler(tr.rotation.x,-9,10);
+		rot=Quaternion.Euler(tr.eulerAngles.x,-9,10);
 		tr.rotation= Quaternion.Slerp(tr.rotation,rot,Time.deltaTime * 5);
 		rid.velocity = new Vector3(-12, rid.velocity.y, currentSpeed);
 	}
@@ -377,7 +380,7 @@ public class PoliceScrip : MonoBehaviour
 	{
 		rid.constraints=RigidbodyConstraints.FreezeRotation;
 		Quaternion rot1;
-		rot1=Quaternion.Euler(tr.rotation.x,9,-10);
+		rot1=Quaternion.Euler(tr.eulerAngles.x,9,-10);
 		tr.rotation= Quaternion.Slerp(tr.rotation,rot1,Time.deltaTime * 5);
 		rid.velocity = new Vector3(12, rid.velocity.y,currentSpeed);
 	}

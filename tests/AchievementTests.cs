@@ -70,6 +70,15 @@ public class AchievementTests
 		Assert.Equal ("400", Game.Find<dfLabel> ("sovang").Text);
 	}
 
+	[Fact]
+	public void ASecondRewardClaimedWhileTheFirstCountsUpIsAddedInFull ()
+	{
+		Open (Played (), 1);
+		Game.Run ("click Achievement1/Get", "wait 0.5", "click Achievement2/Get", "wait 6");
+		Assert.Equal (500, MotoState.gold);
+		Assert.Equal ("500", Game.Find<dfLabel> ("sovang").Text);
+	}
+
 	[Theory]
 	[InlineData (1, "Menu", "Loading", "Menu")]
 	[InlineData (2, "Loading", "Shop", "Loading")]

@@ -1,3 +1,4 @@
+using Player;
 using UnityEngine;
 using Xunit;
 
@@ -30,9 +31,14 @@ public class EnemyTests
 		Assert.Equal (2, MotoState.kill);
 		Assert.Equal ("x4", Game.Text ("soluong"));
 		Assert.Contains ("model Explosion(Clone)", Game.Look ());
+		// The kill badge and count show, then go.
+		Assert.Contains ("gui texture kill at (128,218) size 64x64", Game.Look ());
+		Assert.Contains ("gui label \"1\"", Game.Look ());
+		Game.Run ("wait 1.5");
+		Assert.DoesNotContain ("gui label \"1\"", Game.Look ());
 		// In the right lane, a biker from behind, then the slow traffic taxi: two bullets of 50
 		// for its 75 hp.
-		Game.Run ("wait 3.5");
+		Game.Run ("wait 2");
 		Put (GameObject.Find ("Quanlyxeco/Taxi").transform.position.x - 0.5f, Game.Bike.position.z);
 		Game.Run ("down ButtonGun", "wait 0.4", "down ButtonGun", "wait 0.4");
 		Assert.Equal (2, Coins.hit);
@@ -112,11 +118,26 @@ public class EnemyTests
 		Game.Run ("wait 3.5");
 		Assert.Equal (GameOverScrip.GAME_PLAY, GameOverScrip.state);
 		Game.Run ("wait 1.5");
-		Assert.Equal (GameOverScrip.GAME_CATCH, GameOverScrip.state);
 		Assert.Contains ("danhgaytrai", cop.Find ("nhanvat").animation.played);
+		// The strike ends the run 2.5 s after it starts.
+		Assert.Equal (GameOverScrip.GAME_PLAY, GameOverScrip.state);
+		Game.Run ("wait 2.5");
+		Assert.Equal (GameOverScrip.GAME_CATCH, GameOverScrip.state);
 		Game.Run ("wait 7");
 		Assert.NotNull (GameObject.Find ("GameOver"));
 		Assert.False (Game.Logged ("Error:"));
+	}
+
+	[Fact]
+	public void ThePoliceOvertakingTheBikeAlongsideStrikesOnlyAfterAFreshTimer ()
+	{
+		Game.Ride ();
+		// Alongside for 4.5 s of the 5 before his strike, then the bike drops 10 behind him.
+		Game.Run ("wait 27.5");
+		Put (Game.Bike.position.x, GameObject.Find ("Police").transform.position.z - 10f);
+		Game.Run ("wait 3");
+		Assert.Equal (GameOverScrip.GAME_PLAY, GameOverScrip.state);
+		Assert.DoesNotContain ("danhgay", GameObject.Find ("Police/nhanvat").animation.clip);
 	}
 
 	[Fact]
@@ -152,6 +173,11 @@ public class EnemyTests
 		Assert.Contains ("model Explosion(Clone)", Game.Look ());
 		Game.Run ("wait 4");
 		Assert.Null (GameObject.Find ("Boss"));
+		// Back at the next window, it rushes in without its laser.
+		Put (72f, 31450f);
+		Game.Run ("wait 2.5");
+		Assert.NotNull (GameObject.Find ("Boss"));
+		Assert.Null (GameObject.Find ("Boss/Laser"));
 		Assert.False (Game.Logged ("Error:"));
 	}
 
@@ -223,6 +249,23 @@ public class EnemyTests
 		Put (72f, 1000f);
 		Game.Run ("wait 0.1");
 		Assert.Contains ("model Taxi at (", Game.Look ());
+		Assert.False (Game.Logged ("Error:"));
+	}
+
+	[Fact]
+	public void ATaxiSettledInItsLeftLaneWithASlopeAheadCrossesToItsRightLane ()
+	{
+		Game.Ride (null, true);
+		Game.Run ("wait 4");
+		Put (72f, 280f);
+		Game.Run ("wait 0.5");
+		Transform taxi = GameObject.Find ("Quanlyxeco/Taxi").transform;
+		Assert.Equal (78f, taxi.position.x);
+		GameObject slope = Build.Obj ("slope", (Transform)null, 78f, 1.1f, taxi.position.z + 30f);
+		slope.tag = "slope";
+		Build.Box (slope, Vector3.zero, new Vector3 (3f, 3f, 2f));
+		Game.Run ("wait 0.5");
+		Assert.Equal (81f, taxi.position.x);
 		Assert.False (Game.Logged ("Error:"));
 	}
 }

@@ -99,6 +99,20 @@ public class PauseTests
 	}
 
 	[Fact]
+	public void AFingerHeldOnAPauseViewButtonActsOnlyInTheFrameItTouchesDown ()
+	{
+		Game.Ride ();
+		Game.Run ("wait 5", "key escape", "wait 0.1", "touch 130 390");
+		Assert.False (MotoState.check_sound);
+		for (int i = 0; i < 3; i++) {
+			Input.Hold (130f, 390f);
+			Game.Run ("wait 0.02");
+			Assert.False (MotoState.check_sound);
+		}
+		Assert.False (Game.Saved<bool> ("ktamthanh"));
+	}
+
+	[Fact]
 	public void SaveMeCountsDownAndContinuesForGoldThenTheGameOverScreenScoresAndRunAgainSaves ()
 	{
 		Game.Ride ();

@@ -127,7 +127,7 @@ namespace UnityEngine
 
 	public enum KeyCode { Escape = 27 }
 
-	public enum TouchPhase { Began = 0 }
+	public enum TouchPhase { Began = 0, Stationary = 2 }
 
 	public struct Touch
 	{
@@ -157,6 +157,12 @@ namespace UnityEngine
 			touchList.Add (new Touch { position = new Vector2 (x, y), phase = TouchPhase.Began, tapCount = 1 });
 			mousePosition = new Vector3 (x, y, 0f);
 			mouseUp = true;
+		}
+
+		/// <summary>Host: a finger kept down at screen pixels in the coming frame, after the frame of its Tap.</summary>
+		public static void Hold (float x, float y)
+		{
+			touchList.Add (new Touch { position = new Vector2 (x, y), phase = TouchPhase.Stationary, tapCount = 1 });
 		}
 
 		internal static void EndFrame ()
